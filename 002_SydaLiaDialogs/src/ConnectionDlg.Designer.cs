@@ -75,7 +75,7 @@ namespace SydaLiaDialogs
             // 
             // cmbxSerialPort
             // 
-            this.cmbxSerialPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbxSerialPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.cmbxSerialPort.FormattingEnabled = true;
             this.cmbxSerialPort.Items.AddRange(new object[] {
             "Com3"});

@@ -132,7 +132,7 @@ namespace SydaLiaDialogs
         #endregion
 
         #region Local Variables
-        public ProtocolName protocol = ProtocolName.PROTOCOL3000;
+        public ProtocolName protocol = ProtocolName.P3000;
         public bool serialShowBaudRateSelection = false;
         public bool ShowErrors = true;
         public bool IsUDP = true;
@@ -339,13 +339,13 @@ namespace SydaLiaDialogs
                         connection_params_udp.port = 50000;
                     }
                     /* Setting up type of connection (0 = ethernet) */
-                    connection_params_udp.connection_type = CONNECTION_TYPE.ETHERNET_UDP;
+                    connection_params_udp.connection_type = CONNECTION_TYPE.UDP;
                     /* Finishing connection params object */
                     connection_params = connection_params_udp;
                     /* Instantiate Connection object to UDP connection */
                     ConnectionUDP c = new ConnectionUDP();
                     /* Suscribe transaction failure callback EXCEPT for RFC */
-                    if (protocol != ProtocolName.PROTOCOL_RFC)
+                    if (protocol != ProtocolName.RFC)
                     {
                         c.ConnectionError += new Connection.ConnectionErrorHandler(connect_ConnectionError);
                     }
@@ -370,13 +370,13 @@ namespace SydaLiaDialogs
                         connection_params_tcp.port = 5000;
                     }
                     /* Setting up type of connection (1 = TCP/IP) */
-                    connection_params_tcp.connection_type = CONNECTION_TYPE.ETHERNET_TCP;
+                    connection_params_tcp.connection_type = CONNECTION_TYPE.TCP;
                     /* Finishing connection params object */
                     connection_params = connection_params_tcp;
                     /* Instantiate Connection object to TCP connection */
                     ConnectionTCP c = new ConnectionTCP();
                     /* Suscribe transaction failure callback EXCEPT for RFC */
-                    if (protocol != ProtocolName.PROTOCOL_RFC)
+                    if (protocol != ProtocolName.RFC)
                     {
                         c.ConnectionError += new Connection.ConnectionErrorHandler(connect_ConnectionError);
                     }
@@ -387,46 +387,46 @@ namespace SydaLiaDialogs
             switch (protocol)
             {
                 /* New K-Command protocol (xml command request example: <xml> <Get id="NAME" InstanceTag="2000"/> </xml>) */
-                case ProtocolName.PROTOCOL3001:
+                case ProtocolName.P3001:
                     Protocol3001 protocol3001 = new Protocol3001();
                     connect.protocol = protocol3001;
                     break;
                 /* Need transaction Id argument (int) on every command */
-                case ProtocolName.PROTOCOL3000:
+                case ProtocolName.P3000:
                     Protocol3000 protocol = new Protocol3000(false);
                     connect.protocol = protocol;
                     break;
                 /* Luments protocol */
-                case ProtocolName.PROTOCOL_LUMENTS:
-                    ProtocolLuments protocol_LuT = new ProtocolLuments(ProtocolName.PROTOCOL_LUMENTS);
+                case ProtocolName.PLumens:
+                    ProtocolLuments protocol_LuT = new ProtocolLuments(ProtocolName.PLumens);
                     connect.protocol = protocol_LuT;
                     break;
                 /* Mv5 branded K-Command protocol */
-                case ProtocolName.PROTOCOL_MV5:
-                    ProtocolMV5 protocol_MV5 = new ProtocolMV5(ProtocolName.PROTOCOL_MV5);
+                case ProtocolName.MV5:
+                    ProtocolMV5 protocol_MV5 = new ProtocolMV5(ProtocolName.MV5);
                     connect.protocol = protocol_MV5;
                     break;
                 /* Luments XER protocol */
-                case ProtocolName.PROTOCOL_LUMENTS_XER:
-                    ProtocolLuments protocol_LuT_XER = new ProtocolLuments(ProtocolName.PROTOCOL_LUMENTS_XER);
+                case ProtocolName.PLumensVP460:
+                    ProtocolLuments protocol_LuT_XER = new ProtocolLuments(ProtocolName.PLumensVP460);
                     connect.protocol = protocol_LuT_XER;
                     break;
                 /* Legacy K-Command protocol (2k from 2000) */
-                case ProtocolName.PROTOCOL2000:
+                case ProtocolName.P2000:
                     Protocol2000 p2000 = new Protocol2000();
                     p2000.dataReceived += new Protocol2000.dataReceivedHandler(protocol_dataReceived);
                     connect.protocol = p2000;
                     break;
                 /* Remote fw update (RFC) protocol */
-                case ProtocolName.PROTOCOL_RFC:
+                case ProtocolName.RFC:
                     ProtocolRFC protocolRFC = new ProtocolRFC();
                     connect.protocol = protocolRFC;
                     /* Default asyncrong port on this protocol */
                     ((ConnectionUDP)connect).LocalPort = 11000;
                     break;
                 /* PLumens native protocol (P3K) - on serial or ethernet */
-                case ProtocolName.PROTOCOL_P3K:
-                    PLumensNative protocolPLumens = new PLumensNative(ProtocolName.PROTOCOL_P3K);
+                case ProtocolName.P3K:
+                    PLumensNative protocolPLumens = new PLumensNative(ProtocolName.P3K);
                     protocolPLumens.dataReceived += new PLumensNative.dataReceivedHandler(protocol_dataReceived);
                     connect.protocol = protocolPLumens;
                     // The DataEndByte cast to ConnectionSerial holds only because rbnSerial being
@@ -444,8 +444,8 @@ namespace SydaLiaDialogs
                     }
                     break;
                 /* PLumens native protocol (P2K) - on serial or ethernet */
-                case ProtocolName.PROTOCOL_P2K:
-                    PLumensNative protocolPLumensP2k = new PLumensNative(ProtocolName.PROTOCOL_P2K);
+                case ProtocolName.P2K:
+                    PLumensNative protocolPLumensP2k = new PLumensNative(ProtocolName.P2K);
                     protocolPLumensP2k.dataReceived += new PLumensNative.dataReceivedHandler(protocol_dataReceived);
                     connect.protocol = protocolPLumensP2k;
                     if (rbnSerial.Checked)
@@ -464,7 +464,7 @@ namespace SydaLiaDialogs
             try
             {
                 // if Luments protocol writing correct baud rate
-                if (protocol == ProtocolName.PROTOCOL_LUMENTS || protocol == ProtocolName.PROTOCOL_LUMENTS_XER)
+                if (protocol == ProtocolName.PLumens || protocol == ProtocolName.PLumensVP460)
                 {
                     Connection baudrate_connection;
                     ConnectionParams Lconnection_params = connection_params;
@@ -508,7 +508,7 @@ namespace SydaLiaDialogs
                 }
                 // RFC closes with OK straight after Connect, with no ping, security check or
                 // handshake.
-                if (protocol == ProtocolName.PROTOCOL_RFC)
+                if (protocol == ProtocolName.RFC)
                 {
                     connect.Connect();
                     this.DialogResult = DialogResult.OK;

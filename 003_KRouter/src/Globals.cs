@@ -201,14 +201,14 @@ namespace KRouter
                 // The icons load only once, from paths relative to the current directory, in the
                 // same order as iconsNamesList.
                 iconsList = new System.Drawing.Bitmap[8];
-                iconsList[0] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\Telvilor.png", true);
-                iconsList[1] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\Camera.png", true);
-                iconsList[2] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\DVD.png", true);
-                iconsList[3] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\Laptop.png", true);
-                iconsList[4] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\Mobile.png", true);
-                iconsList[5] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\Music.png", true);
-                iconsList[6] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\PC.png", true);
-                iconsList[7] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile("Images\\Tablet.png", true);
+                iconsList[0] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Telvilor.png"), true);
+                iconsList[1] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Camera.png"), true);
+                iconsList[2] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "DVD.png"), true);
+                iconsList[3] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Laptop.png"), true);
+                iconsList[4] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Mobile.png"), true);
+                iconsList[5] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Music.png"), true);
+                iconsList[6] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "PC.png"), true);
+                iconsList[7] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Tablet.png"), true);
             }
         }
         public static int getIconIndexByName(string name)

@@ -684,7 +684,7 @@ namespace KRouter
                         {
                             // After a preset recall the routes are read again. Over RS232 the code
                             // pauses 100 ms first.
-                            if (currentConnection.getConnectionParams().connection_type == CONNECTION_TYPE.RS232)
+                            if (currentConnection.getConnectionParams().connection_type == CONNECTION_TYPE.SERIAL)
                             {
                                 Thread.Sleep(100);
                             }
@@ -1394,7 +1394,7 @@ namespace KRouter
         {
             // The saved bounds and view mode from the last close are restored here.
             this.Location = Properties.Settings.Default.Location;
-            this.Size = Properties.Settings.Default.Size;
+            if (!Properties.Settings.Default.Size.IsEmpty) this.Size = Properties.Settings.Default.Size; // Mono does not clamp 0,0 to MinimumSize
             this.WindowState = FormWindowState.Normal;
 
             viewMode = Globals.convertToEnum<VIEWMODE>(Properties.Settings.Default.ViewMode);

@@ -142,7 +142,7 @@ namespace kUpload
                             {
                                 currentConnection.SendWaitResponse("#RESET\r");
                             }
-                            if (currentConnection.getConnectionParams().connection_type != CONNECTION_TYPE.ETHERNET)
+                            if (currentConnection.getConnectionParams().connection_type != CONNECTION_TYPE.UDP)
                             {                                
                                 currentConnection.Disconnect();
                             }

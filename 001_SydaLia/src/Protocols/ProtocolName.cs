@@ -15,6 +15,7 @@ namespace SydaLia.Protocols
         PLumens728,
         RFC,
         MV5,
-        P3K
+        P3K,
+        P2K
     }
 }

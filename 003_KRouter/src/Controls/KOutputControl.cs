@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using KMain;
 using KMain.KControls;
-using KRouter.Forms;
 using KRouter.Properties;
 
 namespace KRouter.Controls

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using KMain;
 using KMain.KControls;
-using KErrors;
 using SydaLia;
 using SydaLia.Connections;
 
@@ -1466,8 +1465,8 @@ namespace KRouter.Dialogs
                     {
                         // The reconnect notice appears only for serial or USB links, and it closes
                         // the dialog with Cancel.
-                        if (connection.getConnectionParams().connection_type == SydaLia.Parameters.CONNECTION_TYPE.CT_SERIAL ||
-                            connection.getConnectionParams().connection_type == SydaLia.Parameters.CONNECTION_TYPE.CT_USB)
+                        if (connection.getConnectionParams().connection_type == SydaLia.Parameters.CONNECTION_TYPE.SERIAL ||
+                            connection.getConnectionParams().connection_type == SydaLia.Parameters.CONNECTION_TYPE.USB)
                         {
                             MessageDialog msg = new MessageDialog("Attention", "For the changes to take effect\r\nplease reconect to the unit.",false);
                             msg.backgroundColor = Color.White;

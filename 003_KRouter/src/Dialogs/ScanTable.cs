@@ -18,7 +18,7 @@ namespace KRouter.Dialogs
             // The per-model subfolder must be appended before loadTableList runs, so each device
             // model sees only its own tables. The path is relative, so it resolves against the
             // process working directory.
-            tablesDirectory += "\\" + Globals.unitInfo.modelName;
+            tablesDirectory = Path.Combine(tablesDirectory, Globals.unitInfo.modelName);
 
             //load lists from unit info
             for (int x = 0; x < Globals.unitInfo.outputs; x++)
@@ -850,7 +850,7 @@ namespace KRouter.Dialogs
                 if (Globals.scanTable_actualTable != null)
                 {
                     // WriteAllLines overwrites any table with the same name without asking.
-                    File.WriteAllLines(tablesDirectory + "\\" + tableName + ".sct", Globals.scanTable_actualTable);
+                    File.WriteAllLines(Path.Combine(tablesDirectory, tableName + ".sct"), Globals.scanTable_actualTable);
                     // The saved list is rebuilt so a newly created name appears.
                     loadTableList();
                 }
@@ -881,7 +881,7 @@ namespace KRouter.Dialogs
 
                 // A missing or unreadable file is swallowed by the catch. The list stays cleared
                 // while the name box already shows the requested name.
-                string[] actualCmdLines = System.IO.File.ReadAllLines(tablesDirectory + "\\" + tableName + ".sct");
+                string[] actualCmdLines = System.IO.File.ReadAllLines(Path.Combine(tablesDirectory, tableName + ".sct"));
 
                 foreach (string line in actualCmdLines)
                 {
@@ -913,7 +913,7 @@ namespace KRouter.Dialogs
                 // The file to delete is taken from the name box, not from the saved-list
                 // selection.
                 string name = ed_tableName.EditText + ".sct";
-                File.Delete(tablesDirectory + "\\" + name);
+                File.Delete(Path.Combine(tablesDirectory, name));
                 // The list is refreshed so the deleted name disappears.
                 loadTableList();
             }
@@ -974,7 +974,7 @@ namespace KRouter.Dialogs
             {
                 // With no saved table selected, SelectedItem is null and the resulting exception
                 // is turned into the "Nothing to edit" message.
-                string cmdFilePath = tablesDirectory + "\\" + lb_saved.SelectedItem.ToString() + ".sct";
+                string cmdFilePath = Path.Combine(tablesDirectory, lb_saved.SelectedItem.ToString() + ".sct");
                 Process.Start("notepad.exe", cmdFilePath);
             }
             catch {

@@ -15,8 +15,8 @@ namespace KRouter.GuiInfo
         
         public GuiInfoData(string model, string serialnumber)
         {
-            string exePath = Globals.applicationPath + "\\";
-            string path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Telvilor Electronics\K-Router Plus\";
+            string exePath = Globals.applicationPath;
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Telvilor Electronics", "K-Router Plus") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
@@ -34,13 +34,13 @@ namespace KRouter.GuiInfo
             {
                try
                {
-                    File.Copy(exePath + @"\GuiInfo.xml", file);
+                    File.Copy(Path.Combine(exePath, "GuiInfo.xml"), file);
                }
                catch
                {
                    file = path + "genericgui.xml";
                    if (!File.Exists(file))
-                       File.Copy(exePath + @"\GuiInfo.xml", file);
+                       File.Copy(Path.Combine(exePath, "GuiInfo.xml"), file);
                }
             }
 

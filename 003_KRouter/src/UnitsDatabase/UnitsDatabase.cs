@@ -12,14 +12,14 @@ namespace KRouter.UnitsDatabase
 		public UnitsDatabase ()
 		{
 			XmlSerializer x = new XmlSerializer (typeof (UnitInfo[]));
-			TextReader reader = new StreamReader (Globals.applicationPath+"\\devices.xml");
+			TextReader reader = new StreamReader (Path.Combine(Globals.applicationPath, "devices.xml"));
 			units = (UnitInfo[]) x.Deserialize(reader);
 			reader.Close();
 		}
 
 		public string getXMLVersion()
 		{
-			TextReader reader = new StreamReader (Globals.applicationPath+"\\devices.xml");
+			TextReader reader = new StreamReader (Path.Combine(Globals.applicationPath, "devices.xml"));
 			string data = reader.ReadToEnd();
 			data = data.Substring(data.IndexOf("xmlversion"));
 			data = data.Substring(data.IndexOf("\"") + 1);

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using SydaLiaDialogs;
+using Xunit;
+
+namespace KRouter.Tests
+{
+    public class ConnectionDlgTests
+    {
+        // Presses Connect with UDP to 127.0.0.1:port. Every window the dialog opens modally meanwhile
+        // (message boxes, the login) is closed by a timer; the texts it showed are collected.
+        private static DialogResult ConnectUdp(ConnectionDlg dlg, int port, List<string> shown)
+        {
+            dlg.rbnEthernetUdp.PerformClick();
+            dlg.tb_udpAddress.EditText = "127.0.0.1";
+            dlg.tb_udpPort.EditText = port.ToString();
+            Timer closer = new Timer();
+            closer.Interval = 300;
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != dlg && f.Visible).ToArray())
+                {
+                    shown.Add(f.GetType().Name + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
+                    f.Close();
+                }
+            };
+            closer.Start();
+            typeof(ConnectionDlg).GetMethod("btn_connect_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dlg, new object[] { dlg, EventArgs.Empty });
+            closer.Stop();
+            return dlg.DialogResult;
+        }
+
+        [Fact]
+        public void Udp_ConnectsToTheDevice_AndThePortIsShownNextTime()
+        {
+            List<string> shown = new List<string>();
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (ConnectionDlg dlg = new ConnectionDlg())
+            {
+                Assert.Equal(DialogResult.OK, ConnectUdp(dlg, dev.UdpPort, shown));
+                Assert.True(dlg.connect.isConnected());
+                Assert.Empty(shown);
+                dlg.connect.Disconnect();
+                using (ConnectionDlg next = new ConnectionDlg())
+                    Assert.Equal(dev.UdpPort.ToString(), next.tb_udpPort.EditText);
+            }
+        }
+
+        [Fact]
+        public void SilentPort_EndsInConnectionTimeOut()
+        {
+            List<string> shown = new List<string>();
+            using (UdpClient silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            using (ConnectionDlg dlg = new ConnectionDlg())
+            {
+                int port = ((IPEndPoint)silent.Client.LocalEndPoint).Port;
+                Assert.NotEqual(DialogResult.OK, ConnectUdp(dlg, port, shown));
+                Assert.False(dlg.connect.isConnected());
+                Assert.Contains(shown, s => s.Contains("Connection time out"));
+            }
+        }
+
+        [Fact]
+        public void SecuredDevice_LoginCancelled_SaysSecurityIsOnAndDisconnects()
+        {
+            List<string> shown = new List<string>();
+            using (StandIn dev = StandIn.Start("MATRIX-8X8", "--secure"))
+            using (ConnectionDlg dlg = new ConnectionDlg())
+            {
+                Assert.Equal(DialogResult.Cancel, ConnectUdp(dlg, dev.UdpPort, shown));
+                Assert.False(dlg.connect.isConnected());
+                Assert.StartsWith("LogInDialog", shown[0]);
+                Assert.Contains("Security is activated on this device.", shown[1]);
+            }
+        }
+    }
+}
