@@ -48,7 +48,12 @@ namespace KRouter.Tests
                 Assert.Empty(shown);
                 dlg.connect.Disconnect();
                 using (ConnectionDlg next = new ConnectionDlg())
+                {
                     Assert.Equal(dev.UdpPort.ToString(), next.tb_udpPort.EditText);
+                    // The TCP port, saved while still at its default, keeps it.
+                    next.rbnEthernetTcp.PerformClick();
+                    Assert.Equal("5000", next.tb_udpPort.EditText);
+                }
             }
         }
 

@@ -28,11 +28,11 @@ namespace SydaLiaDialogs
             connect = connection;
             Text = "Log In";
             ShowIcon = false;
-            StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(300, 185);
             tbUser.Text = "Admin";
             tbPassword.UseSystemPasswordChar = true;
             lbError.ForeColor = Color.Red;
+            lbError.BackColor = Color.Transparent;
             lbError.SetBounds(15, 115, 270, 18);
             AddRow("User:", tbUser, 50);
             AddRow("Password:", tbPassword, 80);
@@ -58,6 +58,7 @@ namespace SydaLiaDialogs
         {
             Label lb = new Label();
             lb.Text = text;
+            lb.BackColor = Color.Transparent;
             lb.SetBounds(15, y + 3, 90, 18);
             tb.SetBounds(110, y, 175, 21);
             Controls.Add(lb);

@@ -1127,6 +1127,7 @@ namespace KRouter
 
                     string[] param = new string[] { "" + (input + 1) + ">" + (output + 1) };
                     sendCommand(commandName, param, false);
+                    actualSelectedOutput = output; // selectOutput and the reply handlers read the selected output from here
                     selectOutput(output);
                 }
                 else
