@@ -10,6 +10,7 @@
 // File packets (LDEDID, LOAD) after READY: [id:2 BE][len:2 BE = datalen+2][data][crc16 XModem:2 BE], ids 1,2,3...
 // Each packet is acked "~NNNN OK" (NNNN = id in 4 hex digits); a bad CRC or id gets "~NNNN ERR" and ends the
 // transfer with "~01@OP params ERR 003". After the last byte: "~01@OP params OK".
+// Odd inputs have a signal; even outputs have no display attached, so reading their EDID answers ERR 005.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,7 +39,7 @@ namespace DeviceStandIn
         static string model, name = "STANDIN", version = "1.0.0", pendingVersion, mac = "02-00-00-00-00-01";
         static int I = 8, O = 8, P = 16, afv, lockFp, tlk, embaud, volume = 50, gsrc = 1, gmode, dhcp, baud = 115200;
         static bool secure, refuseUpload;
-        static int[] vid, aud, vmute, amute, ptn, signal, link = new int[10];
+        static int[] vid, aud, vmute, amute, ptn, cs, signal, link = new int[10];
         static int[][] hdcp, presets;
         static byte[][] edidIn, edidOut; static byte[] edidDef, firmware;
         static Dictionary<string, int> levels = new Dictionary<string, int>(), mic = new Dictionary<string, int>(), ethPort = new Dictionary<string, int>();
@@ -73,13 +74,13 @@ namespace DeviceStandIn
                 Console.WriteLine("usage: mono DeviceStandIn.exe --model NAME [--inputs N] [--outputs N] [--udp N] [--tcp N] [--serial PATH] [--secure] [--refuse-upload]");
                 return 1;
             }
-            vid = new int[O + 1]; aud = new int[O + 1]; vmute = new int[O + 1]; amute = new int[O + 1]; ptn = new int[O + 1]; signal = new int[I + 1];
+            vid = new int[O + 1]; aud = new int[O + 1]; vmute = new int[O + 1]; amute = new int[O + 1]; ptn = new int[O + 1]; cs = new int[O + 1]; signal = new int[I + 1];
             hdcp = new[] { new int[O + 1], Enumerable.Repeat(1, I + 1).ToArray() };
             for (int o = 1; o <= O; o++) vid[o] = aud[o] = (o - 1) % I + 1;
             for (int i = 1; i <= I; i++) signal[i] = i % 2;          // odd inputs have a signal
             presets = Enumerable.Range(0, P + 1).Select(k => Snapshot()).ToArray();
             edidIn = Enumerable.Range(0, I + 1).Select(n => MakeEdid("SIM IN " + n, n)).ToArray();
-            edidOut = Enumerable.Range(0, O + 1).Select(n => MakeEdid("SIM OUT " + n, 0x100 + n)).ToArray();
+            edidOut = Enumerable.Range(0, O + 1).Select(n => n % 2 == 1 ? MakeEdid("SIM OUT " + n, 0x100 + n) : null).ToArray();   // even outputs: no display, no EDID
             edidDef = MakeEdid("SIM DEFAULT", 0);
 
             Console.WriteLine("DeviceStandIn (stand-in for the matrix switcher): model {0}, {1} inputs x {2} outputs, security {3}{4}", model, I, O, secure ? "on" : "off", refuseUpload ? ", refuses uploads" : "");
@@ -276,6 +277,7 @@ namespace DeviceStandIn
                     if (op == "HDCP-MOD" && !get) { hdcp[d][n] = Range(p[2], 0, 3); return Ok(p); }
                     ReadOnly(get);
                     return d + "," + n + "," + (op == "HDCP-MOD" ? Sig(d, n) + "," + Enc(d, n) : op == "HDCP-STAT" ? Enc(d, n).ToString() : Sig(d, n) == 1 ? "2" : "0");
+                case "CS-CONVERT": o = Range(p[0], 1, O); if (get) return o + "," + cs[o]; cs[o] = Range(p[1], 0, 3); return Ok(p);
                 case "PTN": o = Range(p[0], 1, O); if (get) return o + "," + ptn[o]; ptn[o] = Range(p[1], 0, 6); return Ok(p);
                 case "GNLCK":
                     if (get) return gsrc + ",1," + gmode;
@@ -323,6 +325,7 @@ namespace DeviceStandIn
                     baud = Int(p[0]); return Ok(p);
                 case "GEDID": case "GEDID-EXT":
                     byte[] e = op == "GEDID" && p.Length >= 2 ? Edid(Range(p[0], 0, 2), p[1]) : Int(p[0]) == 0 ? edidDef : Edid(op == "GEDID" ? 0 : 1, p[0]);
+                    if (e == null) throw new Err("005");
                     string ps = string.Join(",", p);
                     var ms = new MemoryStream();
                     byte[] head = L1.GetBytes("~01@" + op + " " + ps + ",256\r\n"), tail = L1.GetBytes("\r\n~01@" + op + " " + ps + " OK\r\n");
@@ -402,7 +405,7 @@ namespace DeviceStandIn
             return c;
         }
 
-        // A valid 256-byte EDID (base block: 1920x1080p60, monitor name = label; empty CEA extension), checksums set.
+        // A valid 256-byte EDID (base block: 1920x1080p60, monitor name = label in the third descriptor; empty CEA extension), checksums set.
         static byte[] MakeEdid(string label, int code)
         {
             var e = new byte[256];
@@ -410,8 +413,8 @@ namespace DeviceStandIn
                 0xEE, 0x91, 0xA3, 0x54, 0x4C, 0x99, 0x26, 0x0F, 0x50, 0x54, 0x21, 0x08, 0 }.CopyTo(e, 0);
             for (int k = 38; k < 54; k++) e[k] = 1;
             new byte[] { 0x02, 0x3A, 0x80, 0x18, 0x71, 0x38, 0x2D, 0x40, 0x58, 0x2C, 0x45, 0x00, 0x09, 0x25, 0x21, 0x00, 0x00, 0x1E }.CopyTo(e, 54);
-            e[75] = 0xFC; Encoding.ASCII.GetBytes((label + "\n").PadRight(13)).CopyTo(e, 77);
-            new byte[] { 0, 0, 0, 0xFD, 0, 0x38, 0x4B, 0x1E, 0x51, 0x11, 0, 0x0A, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20 }.CopyTo(e, 90);
+            new byte[] { 0, 0, 0, 0xFD, 0, 0x38, 0x4B, 0x1E, 0x51, 0x11, 0, 0x0A, 0x20, 0x20, 0x20, 0x20, 0x20, 0x20 }.CopyTo(e, 72);
+            e[93] = 0xFC; Encoding.ASCII.GetBytes((label + "\n").PadRight(13)).CopyTo(e, 95);
             e[111] = 0x10; e[126] = 1;
             e[128] = 2; e[129] = 3; e[130] = 4;
             for (int blk = 0; blk < 256; blk += 128) e[blk + 127] = (byte)(256 - e.Skip(blk).Take(127).Sum(x => x) % 256);

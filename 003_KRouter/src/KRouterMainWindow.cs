@@ -224,6 +224,7 @@ namespace KRouter
             {
                 // Any reply at all counts as proof the link is alive. It clears the lost state and
                 // cancels the 20 s timeout that the handshake timer armed.
+                if (currentConnection == null || !currentConnection.isConnected()) return; // a reply queued before a disconnect must not bring back the connected text
                 setConnectionLost(false);
                 connectionTimeOutTimer.Stop();
                 string rec = type;
@@ -714,11 +715,11 @@ namespace KRouter
                             {
                                 if (unitInfo.outputMicVolume != -1)
                                 {
-                                    bool b = data[0].Contains("1");
+                                    bool b = data[data.Length - 1].Contains("1");
                                     // Tag holds the value the next click will send. After a
-                                    // "muted" reply the Tag is "0", so the next click unmutes. Mic
-                                    // units report a single talk-over flag instead of an output
-                                    // and state.
+                                    // "muted" reply the Tag is "0", so the next click unmutes. The
+                                    // state is the last field: a talk-over reply has only the flag,
+                                    // a MUTE reply has the output first.
                                     this.btn_mute.Tag = b ? "0" : "1";
                                     this.btn_mute.Image = b ? Properties.Resources.mic_on : Properties.Resources.mic_over;
                                     this.toolTip1.SetToolTip(this.btn_mute, "Talk over ON/OFF");
@@ -2152,6 +2153,7 @@ namespace KRouter
             Properties.Settings.Default.Size = Size;
             Properties.Settings.Default.Maximised = false;
             Properties.Settings.Default.ViewMode = Globals.convertEnumToString(viewMode);
+            foreach (System.Configuration.SettingsPropertyValue v in Properties.Settings.Default.PropertyValues) v.PropertyValue = v.PropertyValue; // Mono saves settings never set (the colours) as empty
             Properties.Settings.Default.Save();
 
             ConfirmDialog cd = new ConfirmDialog();

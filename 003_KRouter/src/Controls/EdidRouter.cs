@@ -64,9 +64,8 @@ namespace KRouter.Controls
         {
             string fileName = ed_loadFile.EditText;
             // The name without its folder is used only for the status text, so "C:\\edid\\tv.bin"
-            // shows as "tv.bin". A path with no backslash is shown whole, because LastIndexOf
-            // returns -1.
-            fileName = fileName.Substring(fileName.LastIndexOf("\\") + 1);
+            // shows as "tv.bin".
+            fileName = Path.GetFileName(fileName);
 
             try
             {
@@ -447,7 +446,8 @@ namespace KRouter.Controls
             lst_outputsLoad.selectAllPresets(false);
             lst_inputsLoad.selectAllPresets(false);
 
-            // Unlike the other load paths, this one leaves sourceType as it was.
+            // The default EDID is saved to inputs as loaded data, like a file.
+            sourceType = 3;
             bool error = Globals.loadEdid(2, 0, edidViewer1);
             if (error)
             {

@@ -194,13 +194,12 @@ namespace KRouter.Controls
 
 
         /// <summary>
-        /// Copies 13 bytes from offset 95 into a 17-byte array, so the returned string is 17
-        /// characters long and its last four are '\0'.
+        /// Copies the 13 bytes from offset 95 (the monitor name of the third descriptor).
         /// </summary>
         public string getModelName()
         {
             string value = "";
-            byte[] status = new byte[17];
+            byte[] status = new byte[13];
 
             Array.Copy(edidData, 95, status, 0, 13);
 

@@ -329,9 +329,9 @@ namespace KRouter.Controls
                             Globals.resolutionList[int.Parse(Value)].toString());
                         break;
                     case EDIT_TYPE.ON_OFF:
-                         // Value is "1" or "0" only after ON or OFF has been clicked; until then
-                         // it still holds the text passed to setProperties.
-                         if (valueChanged != null) valueChanged(Value, Value == "0" ? "OFF" : "ON");
+                         // Value is "1" or "0" after ON or OFF has been clicked; until then it
+                         // still holds the text passed to setProperties ("ON" or "OFF").
+                         if (valueChanged != null) valueChanged(Value, Value == "0" || Value == "OFF" ? "OFF" : "ON");
                          break;
                 }
             }

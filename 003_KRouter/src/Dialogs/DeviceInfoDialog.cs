@@ -1440,6 +1440,7 @@ namespace KRouter.Dialogs
                     }
                     else
                     {
+                        oldValue[i] = value;
                         if (reconnect)
                             er_reset = true;
                     }
