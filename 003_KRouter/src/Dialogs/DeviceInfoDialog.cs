@@ -1498,11 +1498,11 @@ namespace KRouter.Dialogs
         {
                 if (wide)
                 {
-                    this.Size = new Size(690, this.Height);
+                    this.Size = new Size((int)(690 * CurrentAutoScaleDimensions.Width / 6F), this.Height);
                 }
                 else
                 {
-                    this.Size = new Size(356, this.Height);
+                    this.Size = new Size((int)(356 * CurrentAutoScaleDimensions.Width / 6F), this.Height);
                 }
             // The buttons are kept right-aligned with a 10-pixel margin after the width change.
             // For example, 690 - 336 - 10 gives 344.

@@ -18,6 +18,7 @@ namespace KRouter.Dialogs
         public EditCustomResolution(Connection connection)
         {
             InitializeComponent();
+            rb_custom_CheckedChanged(rb_custom, EventArgs.Empty);   // "Available" starts checked: ADD NEW and MODIFY on
             this.connection = connection;
             // The local list is filled before the device slots so both lists are present when the
             // dialog opens.

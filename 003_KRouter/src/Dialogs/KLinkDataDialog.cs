@@ -98,10 +98,11 @@ namespace KRouter.Dialogs
          // The leading 3 is the same prefix getInfo sends when reading a route, so reads and
          // writes use the same route group.
          string[] par = new string[1] { "3," + rowN + "," + colN };
-         connection.SendCommand("ROUTE", par, false);
+         connection.SendCommandWaitResponse("ROUTE", par, false, true);
 
-         // The grid is rebuilt from the device after each send rather than from the click, so it
-         // only shows links the device reports.
+         // The reply is awaited so that the reads below do not take it for theirs. The grid is
+         // rebuilt from the device after each send rather than from the click, so it only shows
+         // links the device reports.
          getInfo();
 
       }

@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using KMain.KControls;
+using KRouter.Controls;
+using KRouter.Dialogs;
+using KRouter.UnitsDatabase;
+using SydaLia;
+using SydaLia.Connections;
+using SydaLia.GarroVik;
+using SydaLia.Parameters;
+using SydaLia.Protocols;
+using Xunit;
+
+namespace KRouter.Tests
+{
+    // The dialogs against the stand-in, through their own handlers (private ones by reflection), with
+    // Globals set up the way the main window does after connecting.
+    public class KRouterDialogsTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+        // Data files (devices.xml, Images/) are read from the program's output folder.
+        static void InProgramFolder(string model)
+        {
+            string root = Path.GetDirectoryName(typeof(KRouterDialogsTests).Assembly.Location);
+            while (!File.Exists(Path.Combine(root, "KRouter.slnx"))) root = Path.GetDirectoryName(root);
+            Environment.CurrentDirectory = Path.Combine(root, "003_KRouter", "bin", "Debug", "net48");
+            Globals.loadImageList();
+            Globals.unitInfo = UnitInfoReader.read(model);
+        }
+
+        static Connection Open(StandIn dev)
+        {
+            Connection c = new ConnectionUDP();
+            c.addConnectionParams(new ConnectionParamsUDP { ipAddress = IPAddress.Loopback, port = dev.UdpPort, connection_type = CONNECTION_TYPE.UDP });
+            c.protocol = new Protocol3000(false);
+            c.getConnectionParams().hasReceiveThread = true;
+            c.Connect();
+            return Globals.connection = c;
+        }
+
+        // Opens the properties editor for a port, selects the row with the given name and returns its editor.
+        static EditPropertiesControl Select(PropertiesEditor pe, string row)
+        {
+            pe.Show();
+            ListView lv = (ListView)Get(pe, "lv_properties");
+            lv.Items.Cast<ListViewItem>().First(i => i.Text == row).Selected = true;
+            return (EditPropertiesControl)Get(pe, "editPropertiesControl");
+        }
+
+        [Fact]
+        public void PropertiesEditor_ApplyOnTheLabelRow_KeepsTheNewLabel()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.connection = null;
+            Globals.unitInfo.edidMode = 0;
+            using (PropertiesEditor pe = new PropertiesEditor { LabelValue = "Input 3", IconIndex = 6, index = 2 })
+            {
+                EditPropertiesControl epc = Select(pe, "Label");
+                ((KEdit)Get(epc, "lb_value")).EditText = "Camera A";
+                Call(epc, "btn_save_Click", epc, EventArgs.Empty);
+                Assert.Equal("Camera A", pe.LabelValue);
+                Assert.Equal(6, pe.IconIndex);
+            }
+        }
+
+        // An ON/OFF row applied without clicking ON or OFF sends its shown value and keeps showing it.
+        [Fact]
+        public void PropertiesEditor_OnOffAppliedUnchanged_ShowsOff()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.connection = null;
+            Globals.unitInfo.edidMode = 0;
+            using (PropertiesEditor pe = new PropertiesEditor())
+            {
+                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Audio Mute", type = "ON_OFF", value = "OFF" }, 1));
+                EditPropertiesControl epc = Select(pe, "Audio Mute");
+                Call(epc, "btn_save_Click", epc, EventArgs.Empty);
+                Assert.Equal("OFF", ((ListView)Get(pe, "lv_properties")).Items[0].SubItems[1].Text);
+            }
+        }
+
+        [Fact]
+        public void DeviceDetails_ApplyAfterANameChange_SendsItToTheDevice()
+        {
+            InProgramFolder("MATRIX-8X8");
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            {
+                Connection c = Open(dev);
+                using (DeviceInfoDialog d = new DeviceInfoDialog(c, new DeviceInfo()))
+                {
+                    KEdit name = (KEdit)Get(d, "ed_name");
+                    Assert.Equal("STANDIN", name.EditText);
+                    Assert.Equal(dev.UdpPort.ToString(), ((KEdit)Get(d, "ed_udp")).EditText);
+                    name.EditText = "STUDIO-1";
+                    Call(d, "btn_apply_Click", d, EventArgs.Empty);
+                    Assert.Contains("NAME STUDIO-1", c.SendWaitResponse("#NAME?\r", "NAME"));
+                    Assert.False(((PictureBox)Get(d, "pb_1")).Visible);
+                }
+                c.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void EdidManager_LoadFromAnInput_ShowsTheDevicesEdid()
+        {
+            InProgramFolder("MATRIX-8X8");
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            {
+                Connection c = Open(dev);
+                using (EdidRouter r = new EdidRouter(c))
+                {
+                    Call(r, "lst_inputsLoad_selectedClick", Get(r, "lst_inputsLoad"), 3);
+                    EdidViewer v = (EdidViewer)Get(r, "edidViewer1");
+                    GedidResponseKMsg direct = new GedidResponseKMsg();
+                    direct.ParseResponseMsg(SynchSendWaitForXLine.GetInstance().SendMsg(c, new GedidKMsgVer2 { StageParam = 0, StageIdParam = 3 }));
+                    Assert.Equal(direct.Edid, v.recivedData);
+                    Assert.StartsWith("SIM IN 3", v.getModelName());
+                }
+                c.Disconnect();
+            }
+        }
+    }
+}
