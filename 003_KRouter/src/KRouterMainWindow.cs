@@ -2049,7 +2049,7 @@ namespace KRouter
 
         private void afvControl1_SelectionChange(int selection)
         {
-            if (this.btn_connect.ButtonText == "CONNECT") return;
+            if (this.btn_connect.ButtonText.ToUpper() == "CONNECT") return; // the designer sets "CONNECT", the code TEXT_CONNECT
 
             this.pnl_mainPanel.ColorBorder = KRouter.Properties.Settings.Default.AVColor;
             this.pnl_mainPanel.ColorShadowBorder = KRouter.Properties.Settings.Default.AVColorOver;
