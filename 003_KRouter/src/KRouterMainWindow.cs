@@ -2153,7 +2153,6 @@ namespace KRouter
             Properties.Settings.Default.Size = Size;
             Properties.Settings.Default.Maximised = false;
             Properties.Settings.Default.ViewMode = Globals.convertEnumToString(viewMode);
-            foreach (System.Configuration.SettingsPropertyValue v in Properties.Settings.Default.PropertyValues) v.PropertyValue = v.PropertyValue; // Mono saves settings never set (the colours) as empty
             Properties.Settings.Default.Save();
 
             ConfirmDialog cd = new ConfirmDialog();
