@@ -587,10 +587,10 @@ namespace KRouter
                             this.inputsList.inputs[index].HaveSignal = state==1;
                             this.inputsList.inputs[index].InputInfo = state == 1 ? "Online" : "No Signal";
                             // An input that just came online gets its HDCP and signal type
-                            // queried, using the "0,n" parameter form.
+                            // queried, using the input form "1,n" as getUnitStatus does.
                             if (state == 1)
                             {
-                                string[] status = new string[] { "0," + (index + 1) };
+                                string[] status = new string[] { "1," + (index + 1) };
                                 currentConnection.SendCommand("HDCP", status, true);
                                 currentConnection.SendCommand("SIG-TYPE", status, true);
                             }
