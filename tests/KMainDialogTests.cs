@@ -1,8 +1,10 @@
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using KMain;
+using KRouter.Dialogs;
 using Xunit;
 
 namespace KRouter.Tests
@@ -48,6 +50,34 @@ namespace KRouter.Tests
                 while (clock.Visible && sw.ElapsedMilliseconds < 3000) { Application.DoEvents(); Thread.Sleep(10); }
                 Assert.False(clock.Visible);
                 Assert.True(sw.ElapsedMilliseconds >= 250);
+            }
+        }
+
+        // Mono gives ShowDialog no owner without a window manager; the dialog still opens centred on the
+        // window below it.
+        [Fact]
+        public void ModalKForm_OpensCentredOnTheOpenWindow()
+        {
+            using (KForm main = new KForm { StartPosition = FormStartPosition.Manual, Location = new Point(40, 30), Size = new Size(900, 600) })
+            using (KForm dialog = new KForm { Size = new Size(300, 200) })
+            {
+                main.Show();
+                Point at = Point.Empty;
+                dialog.Shown += delegate { at = dialog.Location; dialog.Close(); };
+                dialog.ShowDialog();
+                Assert.Equal(new Point(40 + 300, 30 + 200), at);
+            }
+        }
+
+        // Mono autoscales the editor's contents but not the size the properties editor gives it; the
+        // APPLY button must still lie inside it.
+        [Fact]
+        public void PropertiesEditor_EditorHoldsItsApplyButton()
+        {
+            using (PropertiesEditor pe = new PropertiesEditor())
+            {
+                Control editor = pe.Controls.Find("editPropertiesControl", true)[0];
+                Assert.True(editor.Controls["btn_apply"].Right <= editor.Width);
             }
         }
     }

@@ -29,6 +29,7 @@ namespace KMain
         public KForm()
         {
             FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterParent;
             MaximumSize = Screen.PrimaryScreen.WorkingArea.Size;
             ResizeRedraw = true;
             titleBar = new TitleBar(this);
@@ -116,7 +117,34 @@ namespace KMain
         {
             // The designers bring their own controls to the front; the grip must stay reachable.
             grip.BringToFront();
+            // Mono centres on the owner, which ShowDialog takes from the window manager's active
+            // window; without one the dialog gets none, so the last open window is its owner.
+            if (Modal && Owner == null && StartPosition == FormStartPosition.CenterParent)
+                for (int i = Application.OpenForms.Count - 1; i >= 0 && Owner == null; i--)
+                    if (Application.OpenForms[i] != this && Application.OpenForms[i].Visible) Owner = Application.OpenForms[i];
             base.OnLoad(e);
+        }
+
+        // Mono's autoscaling scales only the location of a nested UserControl with its own AutoScaleMode
+        // (the designers' Font), not the size the form's designer gave it, though the UserControl has
+        // already scaled its own contents; where these then stick out of it, its size is scaled too.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (specified == BoundsSpecified.Size) scaleNested(Controls, factor);
+        }
+
+        private static void scaleNested(Control.ControlCollection controls, SizeF factor)
+        {
+            foreach (Control c in controls)
+                if (c is ContainerControl && ((ContainerControl)c).AutoScaleMode != AutoScaleMode.Inherit)
+                {
+                    Rectangle r = Rectangle.Empty;
+                    foreach (Control k in c.Controls) r = Rectangle.Union(r, k.Bounds);
+                    if (r.Right > c.Width || r.Bottom > c.Height)
+                        c.Size = new Size((int)Math.Round(c.Width * factor.Width), (int)Math.Round(c.Height * factor.Height));
+                }
+                else scaleNested(c.Controls, factor);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
