@@ -164,6 +164,8 @@ namespace KRouter.Tests
                 connector.Connect();
                 Assert.True(connected.WaitOne(5000));
                 Assert.True(connector.ConnectionResult);
+                // The handshake reply wakes the ping before the protocol raises MsgReceived with it.
+                Assert.True(SpinWait.SpinUntil(() => connector.GetMessage != null, 2000));
                 Assert.StartsWith("~01@ OK", connector.GetMessage);
                 connector.CurrentConnection.Disconnect();
             }
