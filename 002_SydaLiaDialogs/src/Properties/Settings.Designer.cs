@@ -15,7 +15,7 @@ namespace SydaLiaDialogs.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("192.168.1.39")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string udpAddress {
             get {
                 return ((string)(this["udpAddress"]));
