@@ -30,6 +30,12 @@ namespace KRouter.UnitsDatabase
             this.ioType = ioType;
         }
 
+        /// <summary>valueString0..3: the names of the values 0..3 when useValueString is set.</summary>
+        private string[] valueNames
+        {
+            get { return new[] { properties.valueString0, properties.valueString1, properties.valueString2, properties.valueString3 }; }
+        }
+
         private string format(string template, string value)
         {
             bool native = value == "NATIVE";
@@ -46,7 +52,7 @@ namespace KRouter.UnitsDatabase
         {
             if (connection == null || string.IsNullOrEmpty(properties.getCommand)) return properties.value;
             string expect = string.IsNullOrEmpty(properties.getCommandResponse) ? properties.getCommand : properties.getCommandResponse;
-            string line = connection.SendWaitResponse("#" + properties.getCommand + "? " + format(properties.getCommandValueFormat, "") + "\r", expect) ?? "";
+            string line = connection.SendWaitResponse("#" + properties.getCommand + "? " + format(properties.getCommandValueFormat, "") + "\r", expect);
             int start = line.IndexOf(' ');
             if (start < 0 || line.Contains("ERR")) return properties.valueStringDefault;
             string[] fields = line.Substring(start + 1).Trim().Split(',');
@@ -55,7 +61,7 @@ namespace KRouter.UnitsDatabase
             bool isNumber = int.TryParse(v, out i);
             if (properties.useValueString)
             {
-                string[] names = { properties.valueString0, properties.valueString1, properties.valueString2, properties.valueString3 };
+                string[] names = valueNames;
                 return isNumber && i >= 0 && i < 4 && names[i] != null ? names[i] : properties.valueStringDefault;
             }
             if (isNumber && (properties.type == "RESOLUTION" || properties.type == "GRESOLUTION"))
@@ -75,8 +81,7 @@ namespace KRouter.UnitsDatabase
             string value = properties.value ?? "";
             if (properties.useValueString)
             {
-                string[] names = { properties.valueString0, properties.valueString1, properties.valueString2, properties.valueString3 };
-                int i = Array.IndexOf(names, value);
+                int i = Array.IndexOf(valueNames, value);
                 if (i >= 0) value = "" + i;
             }
             connection.Send("#" + format(properties.setCommand, value) + "\r");
