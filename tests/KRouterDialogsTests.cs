@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using KMain.KControls;
@@ -11,8 +9,6 @@ using KRouter.UnitsDatabase;
 using SydaLia;
 using SydaLia.Connections;
 using SydaLia.GarroVik;
-using SydaLia.Parameters;
-using SydaLia.Protocols;
 using Xunit;
 
 namespace KRouter.Tests
@@ -29,21 +25,14 @@ namespace KRouter.Tests
         // Data files (devices.xml, Images/) are read from the program's output folder.
         static void InProgramFolder(string model)
         {
-            string root = Path.GetDirectoryName(typeof(KRouterDialogsTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "KRouter.slnx"))) root = Path.GetDirectoryName(root);
-            Environment.CurrentDirectory = Path.Combine(root, "003_KRouter", "bin", "Debug", "net48");
+            StandIn.InProgramFolder();
             Globals.loadImageList();
             Globals.unitInfo = UnitInfoReader.read(model);
         }
 
         static Connection Open(StandIn dev)
         {
-            Connection c = new ConnectionUDP();
-            c.addConnectionParams(new ConnectionParamsUDP { ipAddress = IPAddress.Loopback, port = dev.UdpPort, connection_type = CONNECTION_TYPE.UDP });
-            c.protocol = new Protocol3000(false);
-            c.getConnectionParams().hasReceiveThread = true;
-            c.Connect();
-            return Globals.connection = c;
+            return Globals.connection = StandIn.Open(false, dev.UdpPort);
         }
 
         // Opens the properties editor for a port, selects the row with the given name and returns its editor.

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -34,9 +33,7 @@ namespace KRouter.Tests
         // opens is filled with UDP 127.0.0.1:port and its Connect button pressed.
         static KRouterMainWindow Connected(StandIn dev)
         {
-            string root = Path.GetDirectoryName(typeof(KRouterTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(root, "KRouter.slnx"))) root = Path.GetDirectoryName(root);
-            Environment.CurrentDirectory = Path.Combine(root, "003_KRouter", "bin", "Debug", "net48");
+            StandIn.InProgramFolder();
             KRouterMainWindow w = new KRouterMainWindow();
             w.Show();
             System.Windows.Forms.Timer filler = new System.Windows.Forms.Timer { Interval = 200 };

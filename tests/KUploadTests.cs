@@ -1,23 +1,17 @@
 using System.IO;
-using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using kUpload;
 using SydaLia.Connections;
-using SydaLia.Parameters;
-using SydaLia.Protocols;
 using Xunit;
 
 namespace KRouter.Tests
 {
     public class KUploadTests
     {
-        // Uploads a 1000-byte file through KUpdateControlBasic over TCP; returns the control's result.
-        static KUpdateControlBasic.EVENT_STATUS? Upload(StandIn dev, Connection c)
+        // Uploads a 1000-byte file through KUpdateControlBasic over the link; returns the control's result.
+        static KUpdateControlBasic.EVENT_STATUS? Upload(Connection c)
         {
-            c.addConnectionParams(new ConnectionParamsTCP { ipAddress = IPAddress.Loopback, port = dev.TcpPort, connection_type = CONNECTION_TYPE.TCP, hasReceiveThread = true });
-            c.protocol = new Protocol3000(false);
-            c.Connect();
             string file = Path.Combine(Path.GetTempPath(), "fw-test.bin");
             byte[] data = new byte[1000];
             for (int i = 0; i < data.Length; i++) data[i] = (byte)(i * 7);
@@ -41,8 +35,8 @@ namespace KRouter.Tests
         {
             using (StandIn dev = StandIn.Start("MATRIX-8X8"))
             {
-                Connection c = new ConnectionTCP();
-                Assert.Equal(KUpdateControlBasic.EVENT_STATUS.PROCCESS_OK, Upload(dev, c));
+                Connection c = StandIn.Open(true, dev.TcpPort);
+                Assert.Equal(KUpdateControlBasic.EVENT_STATUS.PROCCESS_OK, Upload(c));
                 Assert.Contains("received file fw-test.bin (1000 bytes), CRC good", dev.Output);
                 Assert.False(c.isConnected()); // after #RESET a TCP link is closed
             }
@@ -53,8 +47,8 @@ namespace KRouter.Tests
         {
             using (StandIn dev = StandIn.Start("MATRIX-8X8", "--refuse-upload"))
             {
-                Connection c = new ConnectionTCP();
-                Assert.Equal(KUpdateControlBasic.EVENT_STATUS.PROCCESS_ERROR, Upload(dev, c));
+                Connection c = StandIn.Open(true, dev.TcpPort);
+                Assert.Equal(KUpdateControlBasic.EVENT_STATUS.PROCCESS_ERROR, Upload(c));
                 Assert.DoesNotContain("received file", dev.Output);
                 c.Disconnect();
             }

@@ -4,7 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Net;
 using System.Threading;
+using SydaLia.Connections;
+using SydaLia.Parameters;
+using SydaLia.Protocols;
 
 namespace KRouter.Tests
 {
@@ -18,12 +22,47 @@ namespace KRouter.Tests
         public int TcpPort { get; private set; }
         public string Output { get { lock (output) return output.ToString(); } }
 
+        // The folder holding KRouter.slnx, above the test assembly.
+        public static string RepoRoot
+        {
+            get
+            {
+                string root = Path.GetDirectoryName(typeof(StandIn).Assembly.Location);
+                while (root != null && !File.Exists(Path.Combine(root, "KRouter.slnx"))) root = Path.GetDirectoryName(root);
+                if (root == null) throw new InvalidOperationException("KRouter.slnx not found above the test assembly");
+                return root;
+            }
+        }
+
+        // The program's output folder: devices.xml, GuiInfo.xml and Images/ are read from the working directory.
+        public static void InProgramFolder()
+        {
+            Environment.CurrentDirectory = Path.Combine(RepoRoot, "003_KRouter", "bin", "Debug", "net48");
+        }
+
+        // A UDP or TCP link to 127.0.0.1:port with Protocol 3000, as the connection dialog builds it.
+        public static Connection Open(bool tcp, int port)
+        {
+            Connection c;
+            if (tcp)
+            {
+                c = new ConnectionTCP();
+                c.addConnectionParams(new ConnectionParamsTCP { ipAddress = IPAddress.Loopback, port = port, connection_type = CONNECTION_TYPE.TCP });
+            }
+            else
+            {
+                c = new ConnectionUDP();
+                c.addConnectionParams(new ConnectionParamsUDP { ipAddress = IPAddress.Loopback, port = port, connection_type = CONNECTION_TYPE.UDP });
+            }
+            c.protocol = new Protocol3000(false);
+            c.getConnectionParams().hasReceiveThread = true;
+            c.Connect();
+            return c;
+        }
+
         public static StandIn Start(string model, params string[] extraArgs)
         {
-            string root = Path.GetDirectoryName(typeof(StandIn).Assembly.Location);
-            while (root != null && !File.Exists(Path.Combine(root, "KRouter.slnx"))) root = Path.GetDirectoryName(root);
-            if (root == null) throw new InvalidOperationException("KRouter.slnx not found above the test assembly");
-            string exe = Path.Combine(root, "stubs", "bin", "Debug", "net48", "DeviceStandIn.exe");
+            string exe = Path.Combine(RepoRoot, "stubs", "bin", "Debug", "net48", "DeviceStandIn.exe");
             string args = string.Join(" ", new[] { exe, "--model", model, "--udp", "0", "--tcp", "0" }.Concat(extraArgs).Select(a => "\"" + a + "\""));
             StandIn s = new StandIn();
             s.process = new Process { StartInfo = new ProcessStartInfo("mono", args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, CreateNoWindow = true } };

@@ -18,26 +18,6 @@ namespace KRouter.Tests
     {
         const string MODEL = "MATRIX-8X8";
 
-        // A UDP or TCP link to 127.0.0.1:port with Protocol 3000, as the connection dialog builds it.
-        static Connection Open(bool tcp, int port)
-        {
-            Connection c;
-            if (tcp)
-            {
-                c = new ConnectionTCP();
-                c.addConnectionParams(new ConnectionParamsTCP { ipAddress = IPAddress.Loopback, port = port, connection_type = CONNECTION_TYPE.TCP });
-            }
-            else
-            {
-                c = new ConnectionUDP();
-                c.addConnectionParams(new ConnectionParamsUDP { ipAddress = IPAddress.Loopback, port = port, connection_type = CONNECTION_TYPE.UDP });
-            }
-            c.protocol = new Protocol3000(false);
-            c.getConnectionParams().hasReceiveThread = true;
-            c.Connect();
-            return c;
-        }
-
         static byte[] ReadEdid(Connection c, int stage, int id)
         {
             GedidResponseKMsg r = new GedidResponseKMsg();
@@ -52,7 +32,7 @@ namespace KRouter.Tests
         {
             using (StandIn dev = StandIn.Start(MODEL))
             {
-                Connection c = Open(tcp, tcp ? dev.TcpPort : dev.UdpPort);
+                Connection c = StandIn.Open(tcp, tcp ? dev.TcpPort : dev.UdpPort);
                 var routes = new List<string>();
                 var got = new ManualResetEvent(false);
                 ((Protocol3000)c.protocol).dataReceived += (data, type, kid) =>
@@ -79,13 +59,13 @@ namespace KRouter.Tests
             using (StandIn dev = StandIn.Start(MODEL))
             using (UdpClient silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
-                Connection c = Open(false, dev.UdpPort);
+                Connection c = StandIn.Open(false, dev.UdpPort);
                 Assert.Equal(MODEL, c.SendCommandWaitResponse("MODEL_NAME", true));
                 Assert.Equal(11, c.SendCommandWaitResponse("DEF-RES", new[] { "100" }, true, true).Split(',').Length);
                 Assert.StartsWith("~01@NAME ", c.SendWaitResponse("#NAME?\r", "NAME"));
                 c.Disconnect();
 
-                Connection s = Open(false, ((IPEndPoint)silent.Client.LocalEndPoint).Port);
+                Connection s = StandIn.Open(false, ((IPEndPoint)silent.Client.LocalEndPoint).Port);
                 int errors = 0;
                 s.ConnectionError += () => errors++;
                 Assert.Equal("", s.SendCommandWaitResponse("MODEL_NAME", true));
@@ -99,7 +79,7 @@ namespace KRouter.Tests
         {
             using (StandIn dev = StandIn.Start(MODEL))
             {
-                Connection c = Open(true, dev.TcpPort);
+                Connection c = StandIn.Open(true, dev.TcpPort);
                 byte[] edid = ReadEdid(c, 0, 1);
                 Assert.Equal(256, edid.Length);
                 Assert.Equal(new byte[] { 0, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0 }, edid.Take(8));
@@ -112,7 +92,7 @@ namespace KRouter.Tests
         {
             using (StandIn dev = StandIn.Start(MODEL))
             {
-                Connection c = Open(false, dev.UdpPort);
+                Connection c = StandIn.Open(false, dev.UdpPort);
                 byte[] edid = ReadEdid(c, 1, 1);
                 Assert.Contains("READY", c.SendCommandWaitResponse("EDID_LOAD", new[] { "0", "0x02", "256" }, false, true));
                 int progress = 0;
