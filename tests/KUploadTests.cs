@@ -1,6 +1,10 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using KMain;
 using kUpload;
 using SydaLia.Connections;
 using Xunit;
@@ -9,13 +13,22 @@ namespace KRouter.Tests
 {
     public class KUploadTests
     {
-        // Uploads a 1000-byte file through KUpdateControlBasic over the link; returns the control's result.
-        static KUpdateControlBasic.EVENT_STATUS? Upload(Connection c)
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // A 1000-byte firmware file.
+        static string FirmwareFile()
         {
             string file = Path.Combine(Path.GetTempPath(), "fw-test.bin");
             byte[] data = new byte[1000];
             for (int i = 0; i < data.Length; i++) data[i] = (byte)(i * 7);
             File.WriteAllBytes(file, data);
+            return file;
+        }
+
+        // Uploads the firmware file through KUpdateControlBasic over the link; returns the control's result.
+        static KUpdateControlBasic.EVENT_STATUS? Upload(Connection c)
+        {
+            string file = FirmwareFile();
 
             KUpdateControlBasic.EVENT_STATUS? result = null;
             using (KUpdateControlBasic ctl = new KUpdateControlBasic())
@@ -42,13 +55,30 @@ namespace KRouter.Tests
             }
         }
 
+        // In the Firmware Update dialog every START of a refused upload ends in its own error, and the
+        // dialog closes after it.
         [Fact]
         public void RefusedUploadReportsError()
         {
             using (StandIn dev = StandIn.Start("MATRIX-8X8", "--refuse-upload"))
             {
                 Connection c = StandIn.Open(true, dev.TcpPort);
-                Assert.Equal(KUpdateControlBasic.EVENT_STATUS.PROCCESS_ERROR, Upload(c));
+                int errors = 0;
+                System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 100 };
+                ok.Tick += delegate { foreach (ErrorDialog d in Application.OpenForms.OfType<ErrorDialog>().Where(f => f.Visible).ToList()) { errors++; d.Close(); } };
+                ok.Start();
+                FirmwareUpdateBase fu = new FirmwareUpdateBase("MATRIX-8X8", c);
+                fu.Show();
+                ((TextBox)typeof(FirmwareUpdateBase).GetField("tb_file", Any).GetValue(fu)).Text = FirmwareFile();
+                for (int i = 1; i <= 2; i++)
+                {
+                    typeof(FirmwareUpdateBase).GetMethod("btn_start_Click", Any).Invoke(fu, new object[] { fu, EventArgs.Empty });
+                    for (int t = 0; t < 200 && errors < i; t++) { Application.DoEvents(); Thread.Sleep(50); }
+                }
+                ok.Stop();
+                Assert.Equal(2, errors);
+                fu.Close();
+                Assert.True(fu.IsDisposed);
                 Assert.DoesNotContain("received file", dev.Output);
                 c.Disconnect();
             }

@@ -37,6 +37,7 @@ namespace kUpload
         public void initControl(bool enabled)
         {
             //Reset Event
+            reseted = false;
             progressBar1.Value = 0;
             lb_progress.Text = "Progress";
             lb_sendStatus.Text = "0%";

@@ -147,6 +147,13 @@ namespace KMain
                 else scaleNested(c.Controls, factor);
         }
 
+        // The grip follows the bottom-right corner whatever size the designers, autoscaling or the user give.
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (grip != null) grip.Location = new Point(ClientSize.Width - grip.Width, ClientSize.Height - grip.Height);
+        }
+
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             EndSandClock();
