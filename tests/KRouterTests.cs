@@ -36,6 +36,16 @@ namespace KRouter.Tests
             StandIn.InProgramFolder();
             KRouterMainWindow w = new KRouterMainWindow();
             w.Show();
+            Connect(w, dev);
+            // The link is closed with the window, so no reply reaches a disposed form.
+            w.Disposed += delegate { Connection c = Field<Connection>(w, "currentConnection"); if (c != null) c.Disconnect(); };
+            Label status = Field<Label>(w, "lb_modelName");
+            Assert.True(Pump(() => status.Text.StartsWith("connected to ")), status.Text);
+            return w;
+        }
+
+        static void Connect(KRouterMainWindow w, StandIn dev)
+        {
             System.Windows.Forms.Timer filler = new System.Windows.Forms.Timer { Interval = 200 };
             filler.Tick += delegate
             {
@@ -49,9 +59,6 @@ namespace KRouter.Tests
             };
             filler.Start();
             w.connect();
-            // The link is closed with the window, so no reply reaches a disposed form.
-            w.Disposed += delegate { Connection c = Field<Connection>(w, "currentConnection"); if (c != null) c.Disconnect(); };
-            return w;
         }
 
         static KMatrixView Matrix(KRouterMainWindow w) { return Field<KMatrixView>(w, "kMatrixView"); }
@@ -63,7 +70,7 @@ namespace KRouter.Tests
             using (KRouterMainWindow w = Connected(dev))
             {
                 Label status = Field<Label>(w, "lb_modelName");
-                Assert.True(Pump(() => status.Text == "connected to MATRIX-8X8 via UDP(127.0.0.1)"), status.Text);
+                Assert.Equal("connected to MATRIX-8X8 via UDP(127.0.0.1)", status.Text);
                 Assert.Equal(8, Field<InputsList>(w, "inputsList").inputs.Length);
                 Assert.True(Pump(() => Matrix(w).getStatus(7, 7) == KMatrixView.STATUS.AV));
                 // A reply still on its way when the user disconnects must not bring the connected text back.
@@ -72,6 +79,56 @@ namespace KRouter.Tests
                 w.connect();
                 Pump(() => false, 1000);
                 Assert.Equal("NOT CONNECTED", status.Text);
+                // A second connection gets the complete first read too: an output without a signal shows its type.
+                Connect(w, dev);
+                Assert.True(Pump(() => status.Text.StartsWith("connected")));
+                Assert.True(Pump(() => Field<OutputList>(w, "outputList").outputs[1].OutputInfo == "No Signal"));
+            }
+        }
+
+        // Take mode queues routes: Take sends them, the cancel picture drops them; either way the
+        // Presets buttons are usable again.
+        [Fact]
+        public void TakeMode_TakeSendsTheQueue_CancelDropsIt()
+        {
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (KRouterMainWindow w = Connected(dev))
+            {
+                Assert.True(Pump(() => Matrix(w).getStatus(1, 1) == KMatrixView.STATUS.AV));
+                Connection c = Field<Connection>(w, "currentConnection");
+                Call(w, "btn_setMode_Click", null, EventArgs.Empty);
+                Call(w, "kMatrixView_selectedClick", null, 2, 1, KMatrixView.STATUS.NONE);
+                Pump(() => false, 500);
+                Assert.Contains("VID 2>2", c.SendWaitResponse("#VID? 2\r", "VID"));
+                Call(w, "btn_setMode_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => c.SendWaitResponse("#VID? 2\r", "VID").Contains("VID 3>2")));
+                Call(w, "btn_setMode_Click", null, EventArgs.Empty);
+                Call(w, "kMatrixView_selectedClick", null, 5, 1, KMatrixView.STATUS.NONE);
+                Call(w, "pb_TakeModeCancel_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => Matrix(w).getStatus(5, 1) == KMatrixView.STATUS.NONE && Matrix(w).getStatus(2, 1) == KMatrixView.STATUS.AV));
+                Assert.Contains("VID 3>2", c.SendWaitResponse("#VID? 2\r", "VID"));
+                Assert.True(Field<KButton>(w, "btn_saveHP").ButtonEnabled);
+                Assert.True(Field<KButton>(w, "btn_loadHP").ButtonEnabled);
+            }
+        }
+
+        // On a unit with a mic the mute button is the talk-over button: after a status read it shows
+        // the device's talk-over state, whatever the output's mute, so the next click turns it off.
+        [Fact]
+        public void TalkOver_StatusReadKeepsTheDevicesState()
+        {
+            using (StandIn dev = StandIn.Start("MATRIX-4X2-MIC", "--inputs", "4", "--outputs", "2"))
+            using (KRouterMainWindow w = Connected(dev))
+            {
+                Connection c = Field<Connection>(w, "currentConnection");
+                Assert.True(Pump(() => Matrix(w).getStatus(1, 1) == KMatrixView.STATUS.AV));
+                Pump(() => false, 1000);
+                Call(w, "btn_mute_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => c.SendWaitResponse("#TLK?\r", "TLK").Contains("TLK 1")));
+                Call(w, "btn_refresh_Click", null, EventArgs.Empty);
+                Pump(() => false, 1500);
+                Call(w, "btn_mute_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => c.SendWaitResponse("#TLK?\r", "TLK").Contains("TLK 0")));
             }
         }
 

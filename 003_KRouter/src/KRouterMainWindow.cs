@@ -158,6 +158,7 @@ namespace KRouter
                 this.pnl_volume.Visible = false;
 
                 this.enableWindows(false);
+                setConnectionLost(false);
                 lb_modelName.Text = "NOT CONNECTED";
                 arrangeStatusText();
                 connectionTimeOutTimer.Stop();
@@ -196,6 +197,7 @@ namespace KRouter
                     currentConnection.ConnectionError += new Connection.ConnectionErrorHandler(currentConnection_ConnectionError);
                     connectionDlg.ShowErrors = false;
                     currentConnection.protocol.data_type = SydaLia.Protocols.Protocol.DATA_TYPE.NORMAL;
+                    getCompleteStatus = true;
                     getUnitInfo();
 
                 }
@@ -715,11 +717,12 @@ namespace KRouter
                             {
                                 if (unitInfo.outputMicVolume != -1)
                                 {
-                                    bool b = data[data.Length - 1].Contains("1");
+                                    if (type != "TALKOVER") break; // on a mic unit the button is the talk-over button
+                                    bool b = data[0].Contains("1");
                                     // Tag holds the value the next click will send. After a
-                                    // "muted" reply the Tag is "0", so the next click unmutes. The
-                                    // state is the last field: a talk-over reply has only the flag,
-                                    // a MUTE reply has the output first.
+                                    // "muted" reply the Tag is "0", so the next click unmutes. Mic
+                                    // units report a single talk-over flag instead of an output
+                                    // and state.
                                     this.btn_mute.Tag = b ? "0" : "1";
                                     this.btn_mute.Image = b ? Properties.Resources.mic_on : Properties.Resources.mic_over;
                                     this.toolTip1.SetToolTip(this.btn_mute, "Talk over ON/OFF");
@@ -845,8 +848,8 @@ namespace KRouter
                     if (currentConnection.isConnected())
                     {
                         // The AFV query, and the HDCP queries for outputs and inputs without a
-                        // signal, run only on a complete read. getCompleteStatus is cleared at the
-                        // end, so later calls skip them.
+                        // signal, run only on a complete read. getCompleteStatus is set on each new
+                        // connection and cleared at the end, so later calls skip them.
                         if (getCompleteStatus)
                             if (unitInfo.useAvCommand) currentConnection.SendCommand("AFV", null, true);
                         currentConnection.SendCommand("PANEL_LOCK", null, true);
@@ -1241,6 +1244,8 @@ namespace KRouter
             pb_TakeModeCancel.Visible = false;
             this.btn_takeMode.Image = Properties.Resources.recordTake;
             commandManager.clearList();
+            this.btn_saveHP.setEnableButton(!this.pb_TakeModeCancel.Visible);
+            this.btn_loadHP.setEnableButton(!this.pb_TakeModeCancel.Visible);
             getUnitStatus();
         }
 
@@ -1844,6 +1849,7 @@ namespace KRouter
                             this.pnl_properties.Visible = true;
                             this.pnl_genlockList.Visible = true;
                             this.btn_genlock.Visible = false;
+                            this.cmb_genlockList.Visible = true;
                             cmb_genlockList.Items.Clear();
                             // genLockListItems is a comma-separated list of indexes into
                             // GENLOCK_TABLE. A non-numeric entry throws.
@@ -1854,7 +1860,7 @@ namespace KRouter
                                 cmb_genlockList.Items.Add(TableConverter.GENLOCK_TABLE[index]);
                             }
                         }
-                        else this.btn_genlock.Visible = true;
+                        else { this.btn_genlock.Visible = true; this.pnl_genlockList.Visible = false; }
             }
             else
             {
