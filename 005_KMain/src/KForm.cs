@@ -299,8 +299,7 @@ namespace KMain
             public Grip(KForm form)
             {
                 this.form = form;
-                SetBounds(form.ClientSize.Width - 12, form.ClientSize.Height - 12, 12, 12);
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+                Size = new Size(12, 12); // KForm.OnLayout keeps it in the bottom-right corner
                 Cursor = Cursors.SizeNWSE;
                 SetStyle(ControlStyles.SupportsTransparentBackColor, true);
                 BackColor = Color.Transparent;
