@@ -116,5 +116,49 @@ namespace KRouter.Tests
                 c.Disconnect();
             }
         }
+
+        // A resolution sent to a device slot is what the slot list reads back from the device.
+        [Fact]
+        public void EditCustomResolution_ASlotSentToTheDevice_IsReadBack()
+        {
+            InProgramFolder("MATRIX-8X8");
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            {
+                Connection c = Open(dev);
+                using (EditCustomResolution d = new EditCustomResolution(c))
+                {
+                    d.Show();
+                    ((ListView)Get(d, "lv_defined")).Items[1].Selected = true;
+                    ((KEdit)Get(d, "ed_horizontal")).EditText = "1600";
+                    ((KEdit)Get(d, "ed_vertical")).EditText = "900";
+                    ((KEdit)Get(d, "ed_rate")).EditText = "50";
+                    Call(d, "btn_modify_Click", d, EventArgs.Empty);
+                    Call(d, "btn_defined_Click", d, EventArgs.Empty);
+                    Call(d, "btn_load_Click", d, EventArgs.Empty);
+                    Assert.Equal("1600x900P@50", ((ListView)Get(d, "lv_defined")).Items[1].SubItems[1].Text);
+                }
+                c.Disconnect();
+            }
+        }
+
+        // A K-Link set in the grid is on the device: a newly opened dialog reads it back, on both ends.
+        [Fact]
+        public void KLinkData_ALinkSetInTheGrid_IsReadBackFromTheDevice()
+        {
+            InProgramFolder("MATRIX-8X8");
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            {
+                Connection c = Open(dev);
+                using (KLinkDataDialog d = new KLinkDataDialog(c))
+                    Call(d, "kMatrixView1_selectedClick", null, 3, 0, KMatrixView.STATUS.NORMAL);
+                using (KLinkDataDialog d = new KLinkDataDialog(c))
+                {
+                    KMatrixView links = (KMatrixView)Get(d, "kMatrixView1");
+                    Assert.Equal(KMatrixView.STATUS.IN_USE, links.getStatus(3, 0));
+                    Assert.Equal(KMatrixView.STATUS.IN_USE, links.getStatus(0, 3));
+                }
+                c.Disconnect();
+            }
+        }
     }
 }

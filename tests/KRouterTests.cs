@@ -1,11 +1,15 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using KMain;
 using KMain.KControls;
 using KRouter.Controls;
+using KRouter.Dialogs;
 using SydaLia.Connections;
 using SydaLiaDialogs;
 using Xunit;
@@ -17,8 +21,8 @@ namespace KRouter.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Field<T>(KRouterMainWindow w, string name) { return (T)typeof(KRouterMainWindow).GetField(name, Any).GetValue(w); }
-        static void Call(KRouterMainWindow w, string name, params object[] args) { typeof(KRouterMainWindow).GetMethod(name, Any).Invoke(w, args); }
+        static T Field<T>(Form w, string name) { return (T)w.GetType().GetField(name, Any).GetValue(w); }
+        static void Call(Form w, string name, params object[] args) { w.GetType().GetMethod(name, Any).Invoke(w, args); }
 
         // Runs the message loop until the condition holds (or 8 s pass).
         static bool Pump(Func<bool> done, int ms = 8000)
@@ -46,20 +50,33 @@ namespace KRouter.Tests
 
         static void Connect(KRouterMainWindow w, StandIn dev)
         {
-            System.Windows.Forms.Timer filler = new System.Windows.Forms.Timer { Interval = 200 };
-            filler.Tick += delegate
+            using (OnDialog<ConnectionDlg>(dlg =>
             {
-                ConnectionDlg dlg = Application.OpenForms.OfType<ConnectionDlg>().FirstOrDefault(f => f.Visible);
-                if (dlg == null) return;
-                filler.Stop();
                 dlg.rbnEthernetUdp.PerformClick();
                 dlg.tb_udpAddress.EditText = "127.0.0.1";
                 dlg.tb_udpPort.EditText = dev.UdpPort.ToString();
                 typeof(ConnectionDlg).GetMethod("btn_connect_Click", Any).Invoke(dlg, new object[] { dlg, EventArgs.Empty });
-            };
-            filler.Start();
-            w.connect();
+            }))
+                w.connect();
         }
+
+        // Runs the action once on the first visible dialog of type T, from the message loop of the modal
+        // call that opens it; disposing the timer drops it if the dialog never came.
+        static System.Windows.Forms.Timer OnDialog<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dlg == null) return;
+                timer.Stop();
+                act(dlg);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Press(Form dlg, string caption) { dlg.Controls.OfType<Button>().First(b => b.Text == caption).PerformClick(); }
 
         static KMatrixView Matrix(KRouterMainWindow w) { return Field<KMatrixView>(w, "kMatrixView"); }
 
@@ -165,6 +182,125 @@ namespace KRouter.Tests
                 Call(w, "presetsHardware_selectedClick", null, 3);
                 Assert.True(Pump(() => Matrix(w).getStatus(1, 1) == KMatrixView.STATUS.AV));
                 Assert.Equal(KMatrixView.STATUS.NONE, Matrix(w).getStatus(5, 1));
+            }
+        }
+
+        // Clicking an output row highlights the input routed to it and reads that output's level and mute.
+        [Fact]
+        public void OutputClick_HighlightsItsInput_AndReadsItsLevelAndMute()
+        {
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (KRouterMainWindow w = Connected(dev))
+            {
+                Assert.True(Pump(() => Matrix(w).getStatus(7, 7) == KMatrixView.STATUS.AV));
+                Connection other = StandIn.Open(true, dev.TcpPort);
+                other.SendWaitResponse("#AUD-LVL OUT,3,40\r", "AUD-LVL");
+                other.SendWaitResponse("#MUTE 3,1\r", "MUTE");
+                other.Disconnect();
+                Call(w, "outputList_selectedClick", null, 2);
+                InputsList inputs = Field<InputsList>(w, "inputsList");
+                Assert.True(inputs.inputs[2].VideoSelect && !inputs.inputs[0].VideoSelect);
+                Assert.True(Pump(() => Field<KSlider>(w, "kslider_volume").Level == 40 && "0".Equals(Field<KButton>(w, "btn_mute").Tag)));
+            }
+        }
+
+        // The lock button asks the device to lock its front panel; the button shows the state the device replies.
+        [Fact]
+        public void LockButton_LocksTheFrontPanel_AndShowsTheDevicesState()
+        {
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (KRouterMainWindow w = Connected(dev))
+            {
+                KButton lockButton = Field<KButton>(w, "btn_lockPanel");
+                Assert.True(Pump(() => Matrix(w).getStatus(7, 7) == KMatrixView.STATUS.AV && "0".Equals(lockButton.Tag)));
+                Call(w, "btn_lockPanel_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => "1".Equals(lockButton.Tag)));
+                Assert.Contains("LOCK-FP 1", Field<Connection>(w, "currentConnection").SendWaitResponse("#LOCK-FP?\r", "LOCK-FP"));
+            }
+        }
+
+        // SPDIF, patterns and genlock on the 8x8, the audio channel on the 4x4: the choice reaches the device,
+        // and the reply is shown.
+        [Fact]
+        public void Choices_ReachTheDevice_AndTheReplyIsShown()
+        {
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (KRouterMainWindow w = Connected(dev))
+            {
+                Connection c = Field<Connection>(w, "currentConnection");
+                Assert.True(Pump(() => Matrix(w).getStatus(7, 7) == KMatrixView.STATUS.AV));
+                Call(w, "btn_Spdif_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => Field<KButtonStatus>(w, "btn_spdif").Selected));
+                Call(w, "patternsList_selectedClick", null, 2);
+                Assert.True(Pump(() => Field<OutputList>(w, "outputList").patternActive[0]));
+                Assert.Contains("PTN 1,3", c.SendWaitResponse("#PTN? 1\r", "PTN"));
+                Call(w, "presetsGenlock_selectedClick", null, 3);
+                Assert.True(Pump(() => c.SendWaitResponse("#GNLCK? 1\r", "GNLCK").Contains("GNLCK 3,1")));
+            }
+            using (StandIn dev = StandIn.Start("MATRIX-4X4-AC", "--inputs", "4", "--outputs", "4"))
+            using (KRouterMainWindow w = Connected(dev))
+            {
+                InputsList inputs = Field<InputsList>(w, "inputsList");
+                Assert.True(Pump(() => inputs.inputs[3].AudioChannel == 1));
+                Call(w, "presetAudioChannel_selectedClick", null, 3);
+                Assert.Contains("AUD 3>1", Field<Connection>(w, "currentConnection").SendWaitResponse("#AUD? 1\r", "AUD"));
+                Assert.True(Pump(() => inputs.inputs[3].AudioChannel == 3));
+            }
+        }
+
+        // Refresh reads the routes the device holds, also one made from elsewhere; Restart sends RESET after
+        // its confirm and leaves the program disconnected.
+        [Fact]
+        public void Refresh_ReadsTheDevicesRoutes_Restart_ResetsAndDisconnects()
+        {
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (KRouterMainWindow w = Connected(dev))
+            {
+                Assert.True(Pump(() => Matrix(w).getStatus(7, 7) == KMatrixView.STATUS.AV));
+                Connection other = StandIn.Open(true, dev.TcpPort);
+                other.SendWaitResponse("#AV 6>2\r", "AV");
+                other.Disconnect();
+                Call(w, "btn_refresh_Click", null, EventArgs.Empty);
+                Assert.True(Pump(() => Matrix(w).getStatus(5, 1) == KMatrixView.STATUS.AV && Matrix(w).getStatus(1, 1) == KMatrixView.STATUS.NONE));
+                using (OnDialog<ConfirmDialog>(d => Press(d, "Yes")))
+                using (OnDialog<MessageDialog>(d => Press(d, "OK")))
+                    Call(w, "resetDeviceToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("NOT CONNECTED", Field<Label>(w, "lb_modelName").Text);
+                Assert.True(Pump(() => dev.Output.Contains("> #RESET")), dev.Output);
+            }
+        }
+
+        // A colour chosen in Settings > System Colors and a view mode are in the saved settings after File >
+        // Exit and its confirm.
+        [Fact]
+        public void ColorsAndViewMode_AreSavedThroughTheExitConfirm()
+        {
+            StandIn.InProgramFolder();
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(KRouterMainWindow).Assembly.GetType("KRouter.Properties.Settings").GetProperty("Default").GetValue(null);
+            object audioColor = settings["AudioColor"], viewMode = settings["ViewMode"];
+            try
+            {
+                KRouterMainWindow w = new KRouterMainWindow();
+                w.Show();
+                using (OnDialog<SettingColors>(d =>
+                {
+                    Field<KPanel>(d, "pnl_audio").BackgroundColor = Color.Teal;
+                    Call(d, "btn_apply_Click", d, EventArgs.Empty);
+                }))
+                    Call(w, "systemColorsToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(w, "tsb_viewModeChangeClick", Field<KButton>(w, "btn_vm_matrix"), EventArgs.Empty);
+                using (OnDialog<ConfirmDialog>(d => Press(d, "Yes")))
+                    Call(w, "exitToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(w.IsDisposed);
+                settings.Reload();
+                Assert.Equal(Color.Teal.ToArgb(), ((Color)settings["AudioColor"]).ToArgb());
+                Assert.Equal("MATRIX", settings["ViewMode"]);
+            }
+            finally
+            {
+                settings["AudioColor"] = audioColor;
+                settings["ViewMode"] = viewMode;
+                settings.Save();
             }
         }
     }
