@@ -117,7 +117,7 @@ namespace KRouter.Tests
             }
         }
 
-        // A resolution sent to a device slot is what the slot list reads back from the device.
+        // A slot modified and sent with DEFINE ALL is what the slot list reads back from the device (CANCEL).
         [Fact]
         public void EditCustomResolution_ASlotSentToTheDevice_IsReadBack()
         {
@@ -133,7 +133,7 @@ namespace KRouter.Tests
                     ((KEdit)Get(d, "ed_vertical")).EditText = "900";
                     ((KEdit)Get(d, "ed_rate")).EditText = "50";
                     Call(d, "btn_modify_Click", d, EventArgs.Empty);
-                    Call(d, "btn_defined_Click", d, EventArgs.Empty);
+                    Call(d, "btn_defineAll_Click", d, EventArgs.Empty);
                     Call(d, "btn_load_Click", d, EventArgs.Empty);
                     Assert.Equal("1600x900P@50", ((ListView)Get(d, "lv_defined")).Items[1].SubItems[1].Text);
                 }
