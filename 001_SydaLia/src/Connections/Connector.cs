@@ -548,8 +548,6 @@ namespace SydaLia.Connections
                 bool savedShowErrors = _showErrors;
                 // Errors are muted during the ping and restored in the completion handler.
                 _showErrors = false; //dont show error
-                                     // Enable IsWaiting
-                IsWaiting = true;
 
                 bool res = false;
 
@@ -557,6 +555,9 @@ namespace SydaLia.Connections
                 // that handler disconnects CurrentConnection, which is by now the new connection.
                 if (_bckWork != null)
                     _bckWork.Dispose();
+
+                // Enable IsWaiting
+                IsWaiting = true;
 
                 _bckWork = new BackgroundWorker
                 {
