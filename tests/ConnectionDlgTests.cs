@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using SydaLia.Protocols;
 using SydaLiaDialogs;
 using Xunit;
 
@@ -12,11 +13,13 @@ namespace KRouter.Tests
 {
     public class ConnectionDlgTests
     {
-        // Presses Connect with UDP to 127.0.0.1:port. Every window the dialog opens modally meanwhile
-        // (message boxes, the login) is closed by a timer; the texts it showed are collected.
-        private static DialogResult ConnectUdp(ConnectionDlg dlg, int port, List<string> shown)
+        // Presses Connect with UDP (or TCP) to 127.0.0.1:port. Every window the dialog opens modally meanwhile
+        // (message boxes, the login) is closed by a timer; the texts it showed are collected. A TCP connect
+        // saves TCP and its port for the next dialog; UDP and the earlier TCP port are saved back after it.
+        private static DialogResult ConnectEthernet(ConnectionDlg dlg, int port, List<string> shown, bool tcp = false)
         {
-            dlg.rbnEthernetUdp.PerformClick();
+            string tcpPort = dlg.ForcedTcpPort;
+            (tcp ? dlg.rbnEthernetTcp : dlg.rbnEthernetUdp).PerformClick();
             dlg.tb_udpAddress.EditText = "127.0.0.1";
             dlg.tb_udpPort.EditText = port.ToString();
             Timer closer = new Timer();
@@ -30,9 +33,21 @@ namespace KRouter.Tests
                 }
             };
             closer.Start();
-            typeof(ConnectionDlg).GetMethod("btn_connect_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(dlg, new object[] { dlg, EventArgs.Empty });
-            closer.Stop();
+            try
+            {
+                typeof(ConnectionDlg).GetMethod("btn_connect_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dlg, new object[] { dlg, EventArgs.Empty });
+            }
+            finally
+            {
+                closer.Stop();
+                if (tcp)
+                {
+                    dlg.ForcedTcpPort = tcpPort;
+                    dlg.rbnEthernetUdp.PerformClick();
+                    typeof(ConnectionDlg).GetMethod("saveProperties", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
+                }
+            }
             return dlg.DialogResult;
         }
 
@@ -43,7 +58,7 @@ namespace KRouter.Tests
             using (StandIn dev = StandIn.Start("MATRIX-8X8"))
             using (ConnectionDlg dlg = new ConnectionDlg())
             {
-                Assert.Equal(DialogResult.OK, ConnectUdp(dlg, dev.UdpPort, shown));
+                Assert.Equal(DialogResult.OK, ConnectEthernet(dlg, dev.UdpPort, shown));
                 Assert.True(dlg.connect.isConnected());
                 Assert.Empty(shown);
                 dlg.connect.Disconnect();
@@ -65,7 +80,7 @@ namespace KRouter.Tests
             using (ConnectionDlg dlg = new ConnectionDlg())
             {
                 int port = ((IPEndPoint)silent.Client.LocalEndPoint).Port;
-                Assert.NotEqual(DialogResult.OK, ConnectUdp(dlg, port, shown));
+                Assert.NotEqual(DialogResult.OK, ConnectEthernet(dlg, port, shown));
                 Assert.False(dlg.connect.isConnected());
                 Assert.Contains(shown, s => s.Contains("Connection time out"));
             }
@@ -78,10 +93,23 @@ namespace KRouter.Tests
             using (StandIn dev = StandIn.Start("MATRIX-8X8", "--secure"))
             using (ConnectionDlg dlg = new ConnectionDlg())
             {
-                Assert.Equal(DialogResult.Cancel, ConnectUdp(dlg, dev.UdpPort, shown));
+                Assert.Equal(DialogResult.Cancel, ConnectEthernet(dlg, dev.UdpPort, shown));
                 Assert.False(dlg.connect.isConnected());
                 Assert.StartsWith("LogInDialog", shown[0]);
                 Assert.Contains("Security is activated on this device.", shown[1]);
+            }
+        }
+
+        [Fact]
+        public void PLumens_OverTcp_SendsItsSwitchCommandOverTcp()
+        {
+            List<string> shown = new List<string>();
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (ConnectionDlg dlg = new ConnectionDlg())
+            {
+                dlg.ProtocolName = ProtocolName.PLumens;
+                ConnectEthernet(dlg, dev.TcpPort, shown, true);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => dev.Output.Contains("tcp#1 > (ignored) Y 0 750 0"), 2000));
             }
         }
     }

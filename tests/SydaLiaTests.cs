@@ -150,5 +150,21 @@ namespace KRouter.Tests
                 connector.CurrentConnection.Disconnect();
             }
         }
+
+        [Fact]
+        public void Connector_PLumensOverTcp_SendsTheSwitchCommandOverTcp()
+        {
+            using (StandIn dev = StandIn.Start(MODEL))
+            {
+                Connector connector = new Connector();
+                Exception error = null;
+                connector.ShowErrorMessage += (o, e) => error = e.GetException();
+                Assert.True(connector.PopulateData(false, true, false, false, ProtocolName.PLumens, "127.0.0.1", dev.TcpPort, null, 0, null));
+                connector.Connect();
+                Assert.Null(error);
+                Assert.True(SpinWait.SpinUntil(() => dev.Output.Contains("tcp#1 > (ignored) Y 0 750 0"), 2000));
+                connector.CurrentConnection.Disconnect();
+            }
+        }
     }
 }

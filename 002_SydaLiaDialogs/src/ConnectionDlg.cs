@@ -478,6 +478,10 @@ namespace SydaLiaDialogs
                         baudrate_connection = new ConnectionSerial();
                         (Lconnection_params as ConnectionParamSerial).baud = 115200;
                     }
+                    else if (rbnEthernetTcp.Checked)
+                    {
+                        baudrate_connection = new ConnectionTCP();
+                    }
                     else
                     {
                         baudrate_connection = new ConnectionUDP();

@@ -356,6 +356,10 @@ namespace SydaLia.Connections
                                 tempConnection = new ConnectionSerial();
                                 ((ConnectionParamSerial)tempParam).baud = 115200;
                             }
+                            else if (CurrentConnection is ConnectionTCP)
+                            {
+                                tempConnection = new ConnectionTCP();
+                            }
                             else
                             {
                                 tempConnection = new ConnectionUDP();
