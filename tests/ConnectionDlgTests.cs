@@ -101,6 +101,21 @@ namespace KRouter.Tests
         }
 
         [Fact]
+        public void Rfc_OverTcp_ConnectsWithoutAPing()
+        {
+            List<string> shown = new List<string>();
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (ConnectionDlg dlg = new ConnectionDlg())
+            {
+                dlg.ProtocolName = ProtocolName.RFC;
+                Assert.Equal(DialogResult.OK, ConnectEthernet(dlg, dev.TcpPort, shown, true));
+                Assert.True(dlg.connect.isConnected());
+                Assert.Empty(shown);
+                dlg.connect.Disconnect();
+            }
+        }
+
+        [Fact]
         public void PLumens_OverTcp_SendsItsSwitchCommandOverTcp()
         {
             List<string> shown = new List<string>();

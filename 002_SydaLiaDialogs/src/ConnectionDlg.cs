@@ -422,7 +422,10 @@ namespace SydaLiaDialogs
                     ProtocolRFC protocolRFC = new ProtocolRFC();
                     connect.protocol = protocolRFC;
                     /* Default asyncrong port on this protocol */
-                    ((ConnectionUDP)connect).LocalPort = 11000;
+                    if (connect is ConnectionUDP)
+                    {
+                        ((ConnectionUDP)connect).LocalPort = 11000;
+                    }
                     break;
                 /* PLumens native protocol (P3K) - on serial or ethernet */
                 case ProtocolName.P3K:
