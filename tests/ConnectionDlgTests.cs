@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using SydaLia.Protocols;
 using SydaLiaDialogs;
@@ -125,6 +126,33 @@ namespace KRouter.Tests
                 dlg.ProtocolName = ProtocolName.PLumens;
                 ConnectEthernet(dlg, dev.TcpPort, shown, true);
                 Assert.True(System.Threading.SpinWait.SpinUntil(() => dev.Output.Contains("tcp#1 > (ignored) Y 0 750 0"), 2000));
+            }
+        }
+
+        [Fact]
+        public void Enter_WhileTheAsyncPingWaits_LeavesThatPingToConnect()
+        {
+            List<string> shown = new List<string>();
+            using (UdpClient device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            using (ConnectionDlg dlg = new ConnectionDlg())
+            {
+                dlg.IsPingResultAsync = true;
+                dlg.ShowErrors = false;
+                // Shown, as the caller shows it: the worker's BeginInvoke and its waiting panel need that.
+                dlg.Show();
+                device.Client.ReceiveTimeout = 5000;
+                ConnectEthernet(dlg, ((IPEndPoint)device.Client.LocalEndPoint).Port, shown);
+                IPEndPoint from = null;
+                device.Receive(ref from);
+                // The handshake is out: the worker has asked to disable Connect, and the ping waits for the reply.
+                Application.DoEvents();
+                typeof(ConnectionDlg).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dlg, new object[] { new Message(), Keys.Enter });
+                device.Send(Encoding.ASCII.GetBytes("~01@ OK\r\n"), 9, from);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return dlg.DialogResult != DialogResult.None; }, 5000));
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                Assert.True(dlg.connect.isConnected());
+                dlg.connect.Disconnect();
             }
         }
     }

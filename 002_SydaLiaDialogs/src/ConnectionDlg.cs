@@ -888,8 +888,9 @@ namespace SydaLiaDialogs
             else if (keyData == (Keys.Enter))
             {
                 // Enter starts a connect from any control in the dialog instead of its normal key
-                // handling.
-                DoConnect();
+                // handling, unless Connect is disabled while a ping waits.
+                if (btn_connect.Enabled)
+                    DoConnect();
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
