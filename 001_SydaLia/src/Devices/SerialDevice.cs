@@ -35,7 +35,9 @@ namespace SydaLia.Devices
 
                 // A failure part-way through keeps the devices already added, because the empty
                 // catch below swallows the error.
-                foreach (ManagementObject MngtObject in ManagementObjSearch.Get())
+                using (ManagementObjSearch)
+                using (ManagementObjectCollection MngtObjects = ManagementObjSearch.Get())
+                foreach (ManagementObject MngtObject in MngtObjects)
                 {
                     var AddDevice = new SerialDevice();
 
