@@ -57,13 +57,13 @@ namespace KRouter.Controls
         public delegate void SelectionChangeHandler(int selection);
         public void refreshControl()
         {
-            // disableAll runs before the colours are reloaded from settings, so it paints with the
-            // previous disableColor; a changed DisabledColor shows only after the next call.
-            disableAll();
+            // The colours are reloaded from settings before disableAll paints, so a changed
+            // DisabledColor shows at once.
             disableColor = Properties.Settings.Default.DisabledColor;
             audioColor = Properties.Settings.Default.AudioColor;
             videoColor = Properties.Settings.Default.VideoColor;
             afvColor = Properties.Settings.Default.AVColor;
+            disableAll();
             pnl_afv.BackgroundImage = Properties.Resources.noAFV;
             // Values other than 0, 1 and 2 match no branch, leaving every panel in disableColor
             // with no highlighted button.
