@@ -457,8 +457,8 @@ namespace KRouter
         public static bool LoadEdid(int source, int index, EdidViewer edidViewer)
         {
             bool result = false;
-            // IsLoading is set before the request and cleared on the normal, error and mode 3
-            // paths.
+            // IsLoading is set before the request and cleared on the normal, error, mode 3 and
+            // unknown mode paths.
             edidViewer.IsLoading = true;
             if (connection != null)
             {
@@ -509,7 +509,10 @@ namespace KRouter
 
                     }
                     else
+                    {
+                        edidViewer.IsLoading = false;
                         return false;
+                    }
 
 
                     string edidResponce = SynchSendWaitForXLine.GetInstance().SendMsg(connection, request);
