@@ -375,7 +375,7 @@ namespace KRouter
                                         if (inString != "*") setRoute(input, output, "VIDEO", false);
                                         else
                                         {
-                                            setRouteToAll(input, "AUDIO_VIDEO", false);
+                                            setRouteToAll(input, "VIDEO", false);
                                         }
                                         if (actualSelectedOutput == output)
                                         {
@@ -478,7 +478,7 @@ namespace KRouter
 
                                     }
 
-                                    if (actualSelectedOutput == output)
+                                    if (actualSelectedOutput == output || route_data[1] == "*")
                                     {
                                         this.inputsList.offInputVideo();
                                         this.inputsList.selectInputVideo(input);
@@ -644,10 +644,10 @@ namespace KRouter
                             int sourceType = int.Parse(data[0]);
                             int index = int.Parse(data[1]) - 1;
                             int state = int.Parse(data[2]);
-                            // In HDCP-STAT replies, direction 0 is applied to inputs and anything
-                            // else to outputs.
-                            if (sourceType == 0) this.inputsList.inputs[index].IsEncrypted = state == 1;
-                            else this.outputList.outputs[index].IsEncrypted = state == 1;
+                            // In HDCP-STAT replies, direction 0 is applied to outputs and anything
+                            // else to inputs.
+                            if (sourceType == 0) this.outputList.outputs[index].IsEncrypted = state == 1;
+                            else this.inputsList.inputs[index].IsEncrypted = state == 1;
                         }
                         catch { }
                         break;
@@ -1439,9 +1439,10 @@ namespace KRouter
                     sendCommand("AUDIO", param, true);
                 }
 
-                if (unitInfo.videoSignalSupport) sendCommand("SIGNAL", param, true);
                 if (unitInfo.sendCommandWait > 0) System.Threading.Thread.Sleep(unitInfo.sendCommandWait);
             }
+            for (int input = 0; input < unitInfo.inputs; input++)
+                if (unitInfo.videoSignalSupport) { sendCommand("SIGNAL", new String[] { "" + (input + 1) }, true); commandWait(); }
 
         }
 
