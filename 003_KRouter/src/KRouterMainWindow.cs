@@ -344,7 +344,7 @@ namespace KRouter
                                         if (inString != "*") output = int.Parse(data[idx].Split('>')[1]) - 1;
                                         if (inString != "*") setRoute(input, output, "AUDIO", false);
                                         else setRouteToAll(input, "AUDIO", false);
-                                        if (actualSelectedOutput == output)
+                                        if (actualSelectedOutput == output || inString == "*")
                                         {
                                             this.inputsList.offInputAudio();
                                             this.inputsList.selectInputAudio(input);
@@ -377,7 +377,7 @@ namespace KRouter
                                         {
                                             setRouteToAll(input, "VIDEO", false);
                                         }
-                                        if (actualSelectedOutput == output)
+                                        if (actualSelectedOutput == output || inString == "*")
                                         {
                                             this.inputsList.offInputVideo();
                                             this.inputsList.selectInputVideo(input);
@@ -390,7 +390,7 @@ namespace KRouter
                                         {
                                             setRouteToAll(input, "AUDIO_VIDEO", false);
                                         }
-                                        if (actualSelectedOutput == output)
+                                        if (actualSelectedOutput == output || inString == "*")
                                         {
                                             this.inputsList.offInputVideo();
                                             this.inputsList.selectInputVideo(input);
@@ -402,7 +402,7 @@ namespace KRouter
                                             // though a route exists.
                                             if (unitInfo.useVideoMute)
                                             {
-                                                bool mute = this.outputList.GetMute(output);
+                                                bool mute = this.outputList.GetMute(actualSelectedOutput);
                                                 if (mute)
                                                 {
                                                     this.inputsList.offInputVideo();
