@@ -48,6 +48,8 @@ namespace KRouter.Controls
             if(data==null)
             {
                 edidLength = 0;
+                recivedData = null;
+                createBuffer();
             }
             else
             {
@@ -63,6 +65,7 @@ namespace KRouter.Controls
         public void clearData()
         {
             Globals.copyBinData(new byte[0], ref edidData);
+            edidLength = 0;
             createBuffer();
         }
         /// <summary>
@@ -83,7 +86,10 @@ namespace KRouter.Controls
            
 
             // The bitmap is reused between redraws. SizeChanged clears it so that it is rebuilt at
-            // the new size.
+            // the new size. A zero size, as under a minimized parent, takes no bitmap; the next
+            // SizeChanged draws again.
+            if (this.Width == 0 || this.Height == 0)
+                return;
             if (_backBuffer == null)
                 _backBuffer = new Bitmap(this.Width, this.Height);
 
@@ -145,6 +151,7 @@ namespace KRouter.Controls
             }
 
 
+            g.Dispose();
 
             // Forces a repaint so that Paint shows the new buffer.
             this.Refresh();
@@ -159,11 +166,15 @@ namespace KRouter.Controls
             }
             set
             {
+                if (avFont != null)
+                {
+                    avFont.Dispose(); dataFont.Dispose(); loadingFont.Dispose();
+                }
+                fontSize = value;
                 avFont = new Font("Arial", fontSize - 1);
                 dataFont = new Font("Arial", fontSize - 1);
                 loadingFont = new Font("Arial", fontSize*2);
 
-                fontSize = value;
                 createBuffer();
             }
         }
@@ -188,6 +199,8 @@ namespace KRouter.Controls
 
         private void EdidViewer_SizeChanged(object sender, EventArgs e)
         {
+            if (_backBuffer != null)
+                _backBuffer.Dispose();
             _backBuffer = null;
             createBuffer();
         }
