@@ -95,7 +95,8 @@ namespace KRouter.Controls
             }
             catch
             {
-
+                ErrorDialog ed = new ErrorDialog("The EDID file could not be read", true);
+                ed.ShowDialog();
             }
         }
         #endregion
@@ -112,7 +113,8 @@ namespace KRouter.Controls
             }
             catch
             {
-
+                ErrorDialog ed = new ErrorDialog("The EDID was not saved", true);
+                ed.ShowDialog();
             }
         }
 
@@ -153,9 +155,9 @@ namespace KRouter.Controls
             if (error)
             {
                 lb_status.Text = "NO CONNECTION";
-                if (sourceType == 0)
-                    pb_loadInput.Image = Resources.red_on;
                 if (sourceType == 1)
+                    pb_loadInput.Image = Resources.red_on;
+                if (sourceType == 2)
                     pb_loadOutput.Image = Resources.red_on;
             }
         }
@@ -187,9 +189,9 @@ namespace KRouter.Controls
             if (error)
             {
                 lb_status.Text = "NO CONNECTION";
-                if (sourceType == 0)
-                    pb_loadInput.Image = Resources.red_on;
                 if (sourceType == 1)
+                    pb_loadInput.Image = Resources.red_on;
+                if (sourceType == 2)
                     pb_loadOutput.Image = Resources.red_on;
             }
         }
@@ -245,7 +247,8 @@ namespace KRouter.Controls
         /// </summary>
         private void createSendCommand(int destination, string mask)
         {
-            bool error = false;
+            // With nothing loaded yet (sourceType 0) there is nothing to send, which is an error.
+            bool error = sourceType == 0;
             bool timeOut = false;
             // Set when the unit cannot copy from an input; the input case then falls through to
             // the file-style EDID_LOAD path below, which uploads the data already shown in the
@@ -259,9 +262,9 @@ namespace KRouter.Controls
             if (sourceType == 1)
             {
                 
-                // Assumes Globals.unitInfo is set here; the constructor only guards it for the
-                // port counts and the default button.
-                if (Globals.unitInfo.edidFormInput)
+                // With no unit info known, the unit is taken as one that cannot copy from an
+                // input, as the constructor takes it to have no default EDID.
+                if (Globals.unitInfo != null && Globals.unitInfo.edidFormInput)
                 {
                     // Lists report 0-based indexes, while the unit takes 1-based port numbers, so
                     // selected preset 0 is sent as port 1. This assumes one source preset is
@@ -271,6 +274,7 @@ namespace KRouter.Controls
                     parameters = new string[] { "0", destination + "", "0", mask ?? "" };
 
                     reply = connection.SendCommandWaitResponse("EDID_COPY", parameters, false, true);
+                    error = reply.Contains("ERR");
                 }
                 else
                 {
@@ -281,12 +285,13 @@ namespace KRouter.Controls
             //Copy from output
             if (sourceType == 2)
             {
-                if (Globals.unitInfo.edidFormInput)
+                if (Globals.unitInfo != null && Globals.unitInfo.edidFormInput)
                 {
                     destination = lst_outputsLoad.getSelectedIndex()[0] + 1;
                     parameters = new string[] { "1", destination + "", "0", mask ?? "" };
 
                     reply = connection.SendCommandWaitResponse("EDID_COPY", parameters, false, true);
+                    error = reply.Contains("ERR");
                 }
                 else
                 {
@@ -315,7 +320,7 @@ namespace KRouter.Controls
             if (sourceType == 3 || overwriteCommand)
             {
                 reply = "";
-                if (Globals.unitInfo.edidFormInput)
+                if (Globals.unitInfo != null && Globals.unitInfo.edidFormInput)
                 {
                     parameters = new string[] { destination + "", mask, "256" };
                     reply = connection.SendCommandWaitResponse("EDID_LOAD", parameters, false, true);
