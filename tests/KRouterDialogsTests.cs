@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using KMain;
 using KMain.KControls;
 using KRouter.Controls;
 using KRouter.Dialogs;
@@ -112,7 +116,58 @@ namespace KRouter.Tests
                     direct.ParseResponseMsg(SynchSendWaitForXLine.GetInstance().SendMsg(c, new GedidKMsgVer2 { StageParam = 0, StageIdParam = 3 }));
                     Assert.Equal(direct.Edid, v.recivedData);
                     Assert.StartsWith("SIM IN 3", v.getModelName());
+                    // Given no data, or cleared, the viewer shows NO EDID (brown text); at zero size it draws nothing.
+                    Func<bool> noEdid = () => { Bitmap b = (Bitmap)Get(v, "_backBuffer"); return Enumerable.Range(0, b.Width * b.Height).Any(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb() == Color.Brown.ToArgb()); };
+                    v.addEDidData(null);
+                    Assert.True(noEdid());
+                    Call(r, "lst_inputsLoad_selectedClick", Get(r, "lst_inputsLoad"), 3);
+                    v.clearData();
+                    Assert.True(noEdid());
+                    v.Size = Size.Empty;
                 }
+                c.Disconnect();
+            }
+        }
+
+        // SAVE says the EDID was copied or saved only when it was: not with nothing loaded, nor after a failed
+        // load from an output with no display (the stand-in's even outputs); with no unit info known a file
+        // still reaches the input.
+        [Fact]
+        public void EdidManager_Save_SaysCopiedOrSavedOnlyWhenDone()
+        {
+            InProgramFolder("MATRIX-8X8");
+            using (StandIn dev = StandIn.Start("MATRIX-8X8"))
+            using (System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                Connection c = Open(dev);
+                Func<int, byte[]> read = n => { GedidResponseKMsg m = new GedidResponseKMsg(); m.ParseResponseMsg(SynchSendWaitForXLine.GetInstance().SendMsg(c, new GedidKMsgVer2 { StageParam = 0, StageIdParam = n })); return m.Edid; };
+                List<string> shown = new List<string>();
+                ok.Tick += delegate { foreach (KDialog d in Application.OpenForms.OfType<KDialog>().Where(f => f.Visible).ToList()) { shown.Add(d.GetType().Name); d.Close(); } };
+                ok.Start();
+                string file = Path.GetTempFileName();
+                using (EdidRouter r = new EdidRouter(c))
+                {
+                    Call(r, "lst_inputsSave_selectedClick", Get(r, "lst_inputsSave"), 1);
+                    Call(r, "btn_inputSave_Click", r, EventArgs.Empty);
+                    Call(r, "lst_inputsLoad_selectedClick", Get(r, "lst_inputsLoad"), 3);
+                    Call(r, "lst_outputsLoad_selectedClick", Get(r, "lst_outputsLoad"), 2);
+                    Call(r, "btn_inputSave_Click", r, EventArgs.Empty);
+                    ((KEdit)Get(r, "ed_saveFile")).EditText = file;
+                    Call(r, "btn_saveFile_Click", r, EventArgs.Empty);
+                }
+                Assert.Equal(Enumerable.Repeat("ErrorDialog", 4), shown);
+                File.WriteAllBytes(file, read(3));
+                Globals.unitInfo = null;
+                using (EdidRouter r = new EdidRouter(c))
+                {
+                    ((KEdit)Get(r, "ed_loadFile")).EditText = file;
+                    Call(r, "btn_loadFile_Click", r, EventArgs.Empty);
+                    Call(r, "lst_inputsSave_selectedClick", Get(r, "lst_inputsSave"), 1);
+                    Call(r, "btn_inputSave_Click", r, EventArgs.Empty);
+                }
+                File.Delete(file);
+                Assert.Equal("MessageDialog", shown.Last());
+                Assert.Equal(read(3), read(1));
                 c.Disconnect();
             }
         }
