@@ -60,7 +60,7 @@ namespace KRouter.Tests
             }
         }
 
-        // An ON/OFF row applied without clicking ON or OFF sends its shown value and keeps showing it.
+        // An ON/OFF row applied without clicking ON or OFF sends its shown value, as 0 for OFF, and keeps showing it.
         [Fact]
         public void PropertiesEditor_OnOffAppliedUnchanged_ShowsOff()
         {
@@ -73,6 +73,51 @@ namespace KRouter.Tests
                 EditPropertiesControl epc = Select(pe, "Audio Mute");
                 Call(epc, "btn_save_Click", epc, EventArgs.Empty);
                 Assert.Equal("OFF", ((ListView)Get(pe, "lv_properties")).Items[0].SubItems[1].Text);
+                Assert.Equal("0", pe.propertiesInfo[0].properties.value);
+            }
+        }
+
+        // Rows added after the dialog has loaded, into a full or an empty list, or put in place of the shown ones,
+        // each select their own entry.
+        [Fact]
+        public void PropertiesEditor_RowsChangedAfterLoad_SelectTheirOwnEntries()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.connection = null;
+            Globals.unitInfo.edidMode = 0;
+            using (PropertiesEditor pe = new PropertiesEditor())
+            {
+                pe.Show();
+                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Audio Mute", type = "ON_OFF", value = "OFF" }, 1));
+                Assert.Equal(EditPropertiesControl.EDIT_TYPE.ON_OFF, Select(pe, "Audio Mute").editType);
+                pe.addProperties(new[] { "Model" }, new[] { "MATRIX-8X8" });
+                Assert.Equal(EditPropertiesControl.EDIT_TYPE.NONE, Select(pe, "Model").editType);
+                pe.clearProperties();
+                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Video Mute", type = "ON_OFF", value = "ON" }, 1));
+                Assert.Equal(EditPropertiesControl.EDIT_TYPE.ON_OFF, Select(pe, "Video Mute").editType);
+            }
+        }
+
+        // A resolution row offers CHANGE, the resolution dialog; cancelling that dialog keeps the row as it was.
+        [Fact]
+        public void PropertiesEditor_ResolutionChangeCancelled_KeepsTheRow()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.connection = null;
+            Globals.unitInfo.edidMode = 0;
+            Globals.resolutionList = Resolutions.getResolutionList();
+            using (PropertiesEditor pe = new PropertiesEditor())
+            {
+                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Resolution", type = "GRESOLUTION", value = "1280 x 720p @ 60" }, 1));
+                EditPropertiesControl epc = Select(pe, "Resolution");
+                KButton change = (KButton)Get(epc, "btn_change");
+                Assert.True(change.Visible && change.Right <= epc.Width);
+                Timer cancel = new Timer { Interval = 200 };
+                cancel.Tick += delegate { foreach (SelectResolution s in Application.OpenForms.OfType<SelectResolution>().Where(f => f.Visible).ToList()) s.Close(); };
+                cancel.Start();
+                Call(epc, "btn_change_Click", change, EventArgs.Empty);
+                cancel.Dispose();
+                Assert.Equal("1280 x 720p @ 60", ((ListView)Get(pe, "lv_properties")).Items[0].SubItems[1].Text);
             }
         }
 

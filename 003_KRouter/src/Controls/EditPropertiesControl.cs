@@ -163,7 +163,7 @@ namespace KRouter.Controls
                      // This resolution is shown as read-only text and is changed only through the
                      // resolution dialog.
                      lb_value.Enabled = false;
-                     btn_change.Visible = false;
+                     btn_change.Visible = true;
                      btn_apply.Visible = false;
                      break;
                 default:
@@ -179,6 +179,8 @@ namespace KRouter.Controls
                 // The apply button sits 20 pixels below the shown editor. For the text box at y 17
                 // with height 23, it goes to y 60.
                 btn_apply.Location = new Point(btn_apply.Location.X, c.Location.Y + c.Height + 20);
+                // The change button, shown only where apply is hidden, takes the apply button's place.
+                btn_change.Location = btn_apply.Location;
             }
              
         }
@@ -203,9 +205,9 @@ namespace KRouter.Controls
                     cmb_combo.TextValue = value;
                     return EDIT_TYPE.COMBO;
                 case "ON_OFF":
-                    // Any value containing "ON" selects the ON button; everything else selects
-                    // OFF.
-                    bool selected = value.Contains("ON");
+                    // Any value containing "ON", or "1" as an apply stores it, selects the ON
+                    // button; everything else selects OFF.
+                    bool selected = value.Contains("ON") || value == "1";
                     btn_on.Selected = selected;
                     btn_off.Selected = !selected;
                     return EDIT_TYPE.ON_OFF;
@@ -303,9 +305,9 @@ namespace KRouter.Controls
 
                             if (cmb_combo.getText().Contains("[UD"))
                             {
-                                // A user-defined entry reports 99 plus the digit after "[UD":
+                                // A user-defined entry reports 99 plus the number after "[UD":
                                 // "[UD3] ..." sends 102. Built-in entries send their combo index.
-                                resolution = int.Parse(cmb_combo.getText()[3]+"")+99;
+                                resolution = int.Parse(cmb_combo.getText().Substring(3, cmb_combo.getText().IndexOf(']') - 3))+99;
                             }
 
                             textToSend = "" + resolution;
@@ -329,9 +331,10 @@ namespace KRouter.Controls
                             Globals.resolutionList[int.Parse(Value)].toString());
                         break;
                     case EDIT_TYPE.ON_OFF:
-                         // Value is "1" or "0" after ON or OFF has been clicked; until then it
-                         // still holds the text passed to setProperties ("ON" or "OFF").
-                         if (valueChanged != null) valueChanged(Value, Value == "0" || Value == "OFF" ? "OFF" : "ON");
+                         // The selected button is sent as "1" or "0", also when neither was clicked
+                         // and Value still holds the text passed to setProperties.
+                         Value = btn_on.Selected ? "1" : "0";
+                         if (valueChanged != null) valueChanged(Value, btn_on.Selected ? "ON" : "OFF");
                          break;
                 }
             }
@@ -368,13 +371,15 @@ namespace KRouter.Controls
 
         private void btn_change_Click(object sender, EventArgs e)
         {
-            Dialogs.SelectResolution frm = new Dialogs.SelectResolution();
-            frm.ShowDialog();
-            // The dialog's selected index is read even when the dialog is dismissed, and the
-            // result is sent to the host at once, without using Apply.
-            Value = Globals.resolutionList[frm.selectedResolution].toString() ?? "";
-            lb_value.EditText = Value;
-            if (valueChanged != null) valueChanged(Value, lb_value.EditText);
+            using (Dialogs.SelectResolution frm = new Dialogs.SelectResolution())
+            {
+                // Cancelling or closing the dialog changes nothing; a selected resolution is sent
+                // to the host at once, without using Apply.
+                if (frm.ShowDialog() != DialogResult.OK) return;
+                Value = Globals.resolutionList[frm.selectedResolution].toString() ?? "";
+                lb_value.EditText = Value;
+                if (valueChanged != null) valueChanged(Value, lb_value.EditText);
+            }
 
         }
 
@@ -387,11 +392,12 @@ namespace KRouter.Controls
 
         private void btn_icon_change_Click(object sender, EventArgs e)
         {
-            Dialogs.SelectImageDialog dialog = new KRouter.Dialogs.SelectImageDialog();
-
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (Dialogs.SelectImageDialog dialog = new KRouter.Dialogs.SelectImageDialog())
             {
-                IconIndex = dialog.InputIconIndex;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    IconIndex = dialog.InputIconIndex;
+                }
             }
         }
 

@@ -101,8 +101,11 @@ namespace KRouter.Dialogs
             else
             {
                 lv_properties.Items.Clear();
+                propertiesInfo.Clear();
                 for (int i = 0; i < labels.Length; i++)
                 {
+                    // Each row gets a read-only entry of its own, which sends nothing.
+                    propertiesInfo.Add(new PropertiesGetter(null, 0, 0, new UnitPropertiesCommands { properties = labels[i], value = values[i] }, 0));
 
                     ListViewItem lvi = new ListViewItem(labels[i]);
                     lvi.SubItems.Add(values[i]);
@@ -138,7 +141,7 @@ namespace KRouter.Dialogs
             }
             else
             {
-                propertiesInfo.Add(props);
+                propertiesInfo.Insert(initializeItems || propertiesInfo.Count == 0 ? propertiesInfo.Count : propertiesInfo.Count - 1, props);
 
                 // The list shows whatever getCommandResponse returns, and the stored value is
                 // replaced by it.
@@ -148,9 +151,10 @@ namespace KRouter.Dialogs
                 ListViewItem lvi = new ListViewItem(props.properties.properties);
                 lvi.SubItems.Add(values);
 
-                // During Load rows are appended. Later rows are inserted before the last row, so
-                // that row stays at the end.
-                if (initializeItems)
+                // During Load, or into an empty list, rows are appended. Later rows are inserted
+                // before the last row, so that row stays at the end; the entry above takes the
+                // same place.
+                if (initializeItems || lv_properties.Items.Count == 0)
                     lv_properties.Items.Add(lvi);
                 else
                     lv_properties.Items.Insert(lv_properties.Items.Count-1, lvi);
