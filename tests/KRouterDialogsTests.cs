@@ -173,6 +173,7 @@ namespace KRouter.Tests
                 using (EditCustomResolution d = new EditCustomResolution(c))
                 {
                     d.Show();
+                    Call(d, "btn_defined_Click", d, EventArgs.Empty);   // no slot selected: nothing to send
                     ((ListView)Get(d, "lv_defined")).Items[1].Selected = true;
                     ((KEdit)Get(d, "ed_horizontal")).EditText = "1600";
                     ((KEdit)Get(d, "ed_vertical")).EditText = "900";

@@ -356,7 +356,8 @@ namespace KRouter.Dialogs
 
         private void btn_defined_Click(object sender, EventArgs e)
         {
-            sendCommandFromItem(lv_defined.SelectedItems[0]);
+            if (lv_defined.SelectedItems.Count > 0)
+                sendCommandFromItem(lv_defined.SelectedItems[0]);
         }
 
         private void btn_defineAll_Click(object sender, EventArgs e)
