@@ -187,6 +187,30 @@ namespace KRouter.Tests
             }
         }
 
+        // Saving a scan table with no name, or with a name a file cannot have, is refused with a message.
+        [Fact]
+        public void ScanTable_SaveWithoutAValidName_IsRefused()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.scanTable_fileName = "";
+            string nameless = System.IO.Path.Combine("ScanTables", "MATRIX-8X8", ".sct");
+            System.IO.File.Delete(nameless);
+            using (ScanTable t = new ScanTable())
+            {
+                int errors = 0;
+                Timer ok = new Timer { Interval = 200 };
+                ok.Tick += delegate { foreach (KMain.ErrorDialog e in Application.OpenForms.OfType<KMain.ErrorDialog>().Where(f => f.Visible).ToList()) { errors++; e.Close(); } };
+                ok.Start();
+                Call(t, "btn_add_Click", t, EventArgs.Empty);
+                Call(t, "btn_save_Click", t, EventArgs.Empty);
+                ((KEdit)Get(t, "ed_tableName")).EditText = "a/b";
+                Call(t, "btn_save_Click", t, EventArgs.Empty);
+                ok.Dispose();
+                Assert.False(System.IO.File.Exists(nameless));
+                Assert.Equal(2, errors);
+            }
+        }
+
         // A K-Link set in the grid is on the device: a newly opened dialog reads it back, on both ends.
         [Fact]
         public void KLinkData_ALinkSetInTheGrid_IsReadBackFromTheDevice()

@@ -847,6 +847,14 @@ namespace KRouter.Dialogs
             if (createTableListFromGui())
             {
                 string tableName = ed_tableName.EditText;
+                // An empty name, or one with characters a file name cannot hold, is refused, so
+                // the table is written as a named file inside the tables folder.
+                if (tableName.Trim() == "" || tableName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                {
+                    ErrorDialog result = new ErrorDialog("The table name is not valid", true);
+                    result.ShowDialog();
+                    return;
+                }
                 if (Globals.scanTable_actualTable != null)
                 {
                     // WriteAllLines overwrites any table with the same name without asking.
@@ -935,7 +943,7 @@ namespace KRouter.Dialogs
                 lb_current.Items.Insert(selectedIndex - 1, selectedElement);//insert
                 // Removing the item cleared the selection, so it is selected again to allow
                 // repeated moves.
-                lb_current.SelectedItem = selectedElement;//resetelect
+                lb_current.SelectedIndex = selectedIndex - 1;//resetelect
             }
         }
 
@@ -952,7 +960,7 @@ namespace KRouter.Dialogs
             {
                 lb_current.Items.RemoveAt(selectedIndex);//remove
                 lb_current.Items.Insert(selectedIndex + 1, selectedElement);//insert
-                lb_current.SelectedItem = selectedElement;//resetelect
+                lb_current.SelectedIndex = selectedIndex + 1;//resetelect
             }
         }
 
