@@ -64,7 +64,7 @@ namespace KRouter.Tests
             }
         }
 
-        // An ON/OFF row applied without clicking ON or OFF sends its shown value and keeps showing it.
+        // An ON/OFF row applied without clicking ON or OFF sends its shown value, as 0 for OFF, and keeps showing it.
         [Fact]
         public void PropertiesEditor_OnOffAppliedUnchanged_ShowsOff()
         {
@@ -77,6 +77,51 @@ namespace KRouter.Tests
                 EditPropertiesControl epc = Select(pe, "Audio Mute");
                 Call(epc, "btn_save_Click", epc, EventArgs.Empty);
                 Assert.Equal("OFF", ((ListView)Get(pe, "lv_properties")).Items[0].SubItems[1].Text);
+                Assert.Equal("0", pe.propertiesInfo[0].properties.value);
+            }
+        }
+
+        // Rows added after the dialog has loaded, into a full or an empty list, or put in place of the shown ones,
+        // each select their own entry.
+        [Fact]
+        public void PropertiesEditor_RowsChangedAfterLoad_SelectTheirOwnEntries()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.connection = null;
+            Globals.unitInfo.edidMode = 0;
+            using (PropertiesEditor pe = new PropertiesEditor())
+            {
+                pe.Show();
+                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Audio Mute", type = "ON_OFF", value = "OFF" }, 1));
+                Assert.Equal(EditPropertiesControl.EDIT_TYPE.ON_OFF, Select(pe, "Audio Mute").editType);
+                pe.addProperties(new[] { "Model" }, new[] { "MATRIX-8X8" });
+                Assert.Equal(EditPropertiesControl.EDIT_TYPE.NONE, Select(pe, "Model").editType);
+                pe.clearProperties();
+                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Video Mute", type = "ON_OFF", value = "ON" }, 1));
+                Assert.Equal(EditPropertiesControl.EDIT_TYPE.ON_OFF, Select(pe, "Video Mute").editType);
+            }
+        }
+
+        // A resolution row offers CHANGE, the resolution dialog; cancelling that dialog keeps the row as it was.
+        [Fact]
+        public void PropertiesEditor_ResolutionChangeCancelled_KeepsTheRow()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.connection = null;
+            Globals.unitInfo.edidMode = 0;
+            Globals.resolutionList = Resolutions.getResolutionList();
+            using (PropertiesEditor pe = new PropertiesEditor())
+            {
+                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Resolution", type = "GRESOLUTION", value = "1280 x 720p @ 60" }, 1));
+                EditPropertiesControl epc = Select(pe, "Resolution");
+                KButton change = (KButton)Get(epc, "btn_change");
+                Assert.True(change.Visible && change.Right <= epc.Width);
+                Timer cancel = new Timer { Interval = 200 };
+                cancel.Tick += delegate { foreach (SelectResolution s in Application.OpenForms.OfType<SelectResolution>().Where(f => f.Visible).ToList()) s.Close(); };
+                cancel.Start();
+                Call(epc, "btn_change_Click", change, EventArgs.Empty);
+                cancel.Dispose();
+                Assert.Equal("1280 x 720p @ 60", ((ListView)Get(pe, "lv_properties")).Items[0].SubItems[1].Text);
             }
         }
 
@@ -183,6 +228,7 @@ namespace KRouter.Tests
                 using (EditCustomResolution d = new EditCustomResolution(c))
                 {
                     d.Show();
+                    Call(d, "btn_defined_Click", d, EventArgs.Empty);   // no slot selected: nothing to send
                     ((ListView)Get(d, "lv_defined")).Items[1].Selected = true;
                     ((KEdit)Get(d, "ed_horizontal")).EditText = "1600";
                     ((KEdit)Get(d, "ed_vertical")).EditText = "900";
@@ -193,6 +239,30 @@ namespace KRouter.Tests
                     Assert.Equal("1600x900P@50", ((ListView)Get(d, "lv_defined")).Items[1].SubItems[1].Text);
                 }
                 c.Disconnect();
+            }
+        }
+
+        // Saving a scan table with no name, or with a name a file cannot have, is refused with a message.
+        [Fact]
+        public void ScanTable_SaveWithoutAValidName_IsRefused()
+        {
+            InProgramFolder("MATRIX-8X8");
+            Globals.scanTable_fileName = "";
+            string nameless = System.IO.Path.Combine("ScanTables", "MATRIX-8X8", ".sct");
+            System.IO.File.Delete(nameless);
+            using (ScanTable t = new ScanTable())
+            {
+                int errors = 0;
+                Timer ok = new Timer { Interval = 200 };
+                ok.Tick += delegate { foreach (KMain.ErrorDialog e in Application.OpenForms.OfType<KMain.ErrorDialog>().Where(f => f.Visible).ToList()) { errors++; e.Close(); } };
+                ok.Start();
+                Call(t, "btn_add_Click", t, EventArgs.Empty);
+                Call(t, "btn_save_Click", t, EventArgs.Empty);
+                ((KEdit)Get(t, "ed_tableName")).EditText = "a/b";
+                Call(t, "btn_save_Click", t, EventArgs.Empty);
+                ok.Dispose();
+                Assert.False(System.IO.File.Exists(nameless));
+                Assert.Equal(2, errors);
             }
         }
 
