@@ -83,12 +83,15 @@ namespace KRouter.Tests
             using (StandIn dev = StandIn.Start("MATRIX-8X8"))
             {
                 Connection c = Open(dev);
-                using (DeviceInfoDialog d = new DeviceInfoDialog(c, new DeviceInfo()))
+                // The main window passes the model it read; that field is read-only and never sent as the name.
+                using (DeviceInfoDialog d = new DeviceInfoDialog(c, new DeviceInfo { ModelName = "MATRIX-8X8" }))
                 {
-                    KEdit name = (KEdit)Get(d, "ed_name");
+                    KEdit name = (KEdit)Get(d, "ed_name"), model = (KEdit)Get(d, "ed_model");
                     Assert.Equal("STANDIN", name.EditText);
                     Assert.Equal(dev.UdpPort.ToString(), ((KEdit)Get(d, "ed_udp")).EditText);
+                    Assert.False(model.ControlEnable);
                     name.EditText = "STUDIO-1";
+                    model.EditText = "MATRIX-9X9";
                     Call(d, "btn_apply_Click", d, EventArgs.Empty);
                     Assert.Contains("NAME STUDIO-1", c.SendWaitResponse("#NAME?\r", "NAME"));
                     Assert.False(((PictureBox)Get(d, "pb_1")).Visible);

@@ -1074,6 +1074,11 @@ namespace KRouter.Dialogs
                 String s = connection.SendWaitResponse("#BAUD?\r", "BAUD");
                 s = s.Trim();
 
+                // Undo calls getInfo again: the handler is taken off and a pending baud choice
+                // dropped, so reloading the unit's value is not counted as a user change.
+                ed_baudrate.SelectedIndexChanged -= new EventHandler(ed_baudrate_SelectedIndexChanged);
+                baudRateSelected = false;
+
                 // Any reply other than one containing "9600" selects the second entry, 115200.
                 if (s.Contains("9600"))
                     ed_baudrate.SelectedIndex = 0;
@@ -1081,8 +1086,7 @@ namespace KRouter.Dialogs
                     ed_baudrate.SelectedIndex = 1;
 
                 // The handler is subscribed only after the initial SelectedIndex is set, so
-                // loading the unit's value does not count as a user change. Because Undo calls
-                // getInfo again, each Undo adds one more subscription.
+                // loading the unit's value does not count as a user change.
                 ed_baudrate.SelectedIndexChanged += new EventHandler(ed_baudrate_SelectedIndexChanged);
 
                 ed_kid.EditText = kid;
@@ -1148,18 +1152,21 @@ namespace KRouter.Dialogs
             {
                 setText(edits[index], devInfo.ModelName);
                 oldValue[index] = devInfo.ModelName;
+                setEnabled(edits[index], settable[index]);
                 pberror[index].Visible = false;
             }
             else if (getCommand[index].Equals("SN?") && devInfo != null && !string.IsNullOrEmpty(devInfo.Sn))
             {
                 setText(edits[index], devInfo.Sn);
                 oldValue[index] = devInfo.Sn;
+                setEnabled(edits[index], settable[index]);
                 pberror[index].Visible = false;
             }
             else if (getCommand[index].Equals("VERSION?") && devInfo != null && !string.IsNullOrEmpty(devInfo.Version))
             {
                 setText(edits[index], devInfo.Version);
                 oldValue[index] = devInfo.Version;
+                setEnabled(edits[index], settable[index]);
                 pberror[index].Visible = false;
             }
             else if (getCommand[index].Equals("NAME?") && devInfo != null && !string.IsNullOrEmpty(devInfo.UnitName))
@@ -1171,7 +1178,9 @@ namespace KRouter.Dialogs
             else
             {
                 // The query is sent as "#" + command + CR, and the wait uses respCommand as the
-                // expected reply keyword.
+                // expected reply keyword. Until a reply confirms a value, the shown text is the
+                // baseline, so a field whose read fails is not sent on Apply.
+                oldValue[index] = getText(edits[index]);
                 String r = connection.SendWaitResponse("#" + getCommand[index] + "\r", respCommand[index]);
                 r = r.Trim();
                 // A reply containing "ERR" disables the field and shows the error marker. An empty
@@ -1422,7 +1431,7 @@ namespace KRouter.Dialogs
                     // them, also requests a reconnect.
                     reconnect = true; ;
                 }
-                if (value != oldValue[i])
+                if (settable[i] && value != oldValue[i])
                 {
                     String cmint = "#" + setCommand[i] + " " + value + "\r";
                     String resp = connection.SendWaitResponse(cmint);
