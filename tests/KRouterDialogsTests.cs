@@ -159,6 +159,11 @@ namespace KRouter.Tests
                     KMatrixView links = (KMatrixView)Get(d, "kMatrixView1");
                     Assert.Equal(KMatrixView.STATUS.IN_USE, links.getStatus(3, 0));
                     Assert.Equal(KMatrixView.STATUS.IN_USE, links.getStatus(0, 3));
+                    // Removed on the device (Out 1 unlinked), the link is gone from the grid after Refresh.
+                    c.SendWaitResponse("#ROUTE 3,1,0\r");
+                    Call(d, "btn_refresh_Click", d, EventArgs.Empty);
+                    Assert.Equal(KMatrixView.STATUS.NORMAL, links.getStatus(3, 0));
+                    Assert.Equal(KMatrixView.STATUS.NORMAL, links.getStatus(0, 3));
                 }
                 c.Disconnect();
             }

@@ -141,8 +141,8 @@ namespace KRouter.Dialogs
       private void getInfo()
       {
 
-         // Only ports 4 to 9 are queried, not 1 to 3, so the loop runs six times.
-         for (int i = 4; i <= 9; i++)
+         // All nine ports are queried, so a link between two of ports 1 to 3 is shown too.
+         for (int i = 1; i <= 9; i++)
          {
             try
             {
@@ -156,12 +156,13 @@ namespace KRouter.Dialogs
                int inp = int.Parse(resps[1]);
                int outp = int.Parse(resps[2]);
                bool dis = false;
-               // An outp of zero means no link for this port, so nothing is marked.
+               // An outp of zero means no link for this port, so its row and column are cleared.
                if (outp > 0)
                   dis = true;
                // routingDefineUartsGui maps a device port back to a one-based grid position, so 1
                // is subtracted; port 4 becomes grid index 0, matching the "In 4" heading.
                if (dis) this.setStatus(routingDefineUartsGui[inp] - 1, routingDefineUartsGui[outp] - 1);
+               else { this.clearRow(routingDefineUartsGui[inp] - 1); this.clearCol(routingDefineUartsGui[inp] - 1); }
             }
             catch
             {
