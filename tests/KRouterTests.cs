@@ -282,6 +282,16 @@ namespace KRouter.Tests
             {
                 KRouterMainWindow w = new KRouterMainWindow();
                 w.Show();
+                // CLOSE and its confirm discard the edits, and the dialog tells the caller so.
+                SettingColors discarded = null;
+                using (OnDialog<SettingColors>(d =>
+                {
+                    discarded = d;
+                    using (OnDialog<ConfirmDialog>(q => Press(q, "OK")))
+                        Call(d, "btn_close_Click", d, EventArgs.Empty);
+                }))
+                    Call(w, "systemColorsToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.Cancel, discarded.DialogResult);
                 using (OnDialog<SettingColors>(d =>
                 {
                     Field<KPanel>(d, "pnl_audio").BackgroundColor = Color.Teal;

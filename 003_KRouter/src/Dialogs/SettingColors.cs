@@ -445,6 +445,7 @@ namespace KRouter.Dialogs
                 // stays consistent.
                 this.pnl_videoOver.BackgroundColor = this.getOverColor(d.SelectedColor);
             }
+            d.Dispose();
         }
 
         private void pnl_audio_Click(object sender, System.EventArgs e)
@@ -456,6 +457,7 @@ namespace KRouter.Dialogs
                 this.pnl_audio.BackgroundColor = d.SelectedColor;
                 this.pnl_audioOver.BackgroundColor = this.getOverColor(d.SelectedColor);
             }
+            d.Dispose();
         }
 
         private void pnl_av_Click(object sender, System.EventArgs e)
@@ -467,6 +469,7 @@ namespace KRouter.Dialogs
                 this.pnl_av.BackgroundColor = d.SelectedColor;
                 this.pnl_avOver.BackgroundColor = this.getOverColor(d.SelectedColor);
             }
+            d.Dispose();
         }
 
         /// <summary>
@@ -480,6 +483,7 @@ namespace KRouter.Dialogs
             {
                 this.pnl_disabled.BackgroundColor = d.SelectedColor;
             }
+            d.Dispose();
         }
 
         /// <summary>
@@ -532,7 +536,7 @@ namespace KRouter.Dialogs
         }
         /// <summary>
         /// Closing leaves Globals untouched, so every edit held in the panels is discarded.
-        /// DialogResult is set only when the user confirms; otherwise the form stays open.
+        /// DialogResult is set to Cancel only when the user confirms; otherwise the form stays open.
         /// </summary>
         private void closeForm()
         {
@@ -541,7 +545,8 @@ namespace KRouter.Dialogs
             d.Dialog_icon = KMain.ConfirmDialog.DIALOG_ICON.ERROR;
             d.DialogButtonsText = KMain.ConfirmDialog.BUTTONS_TEXT.CUSTOM;
             if (d.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            d.Dispose();
         }
 
         /// <summary>
