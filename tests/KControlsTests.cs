@@ -11,6 +11,19 @@ namespace KRouter.Tests
             public void Down(int x, int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
         }
 
+        class ClickOutput : KRouter.Controls.KOutputControl
+        {
+            public void Click(int x, int y) { OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
+            // The drawn audio box (10 x 10 at 160,25) as read from the off-screen buffer.
+            public string AudioBox()
+            {
+                System.Drawing.Bitmap b = (System.Drawing.Bitmap)typeof(KRouter.Controls.KOutputControl).GetField("_backBuffer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(this);
+                string s = "";
+                for (int x = 160; x < 170; x++) for (int y = 25; y < 35; y++) s += b.GetPixel(x, y).ToArgb() + ",";
+                return s;
+            }
+        }
+
         [Fact]
         public void MatrixClickReportsInputOutputAndStatusWithoutChangingCell()
         {
@@ -30,6 +43,28 @@ namespace KRouter.Tests
             m.disabledList[2][4] = true;
             m.Down(m.Width - 3, m.Height - 3);
             Assert.Equal(-1, input);
+        }
+
+        [Fact]
+        public void OutputMuteBoxClickRedrawsTheBoxAndHiddenBoxesTakeNoClick()
+        {
+            StandIn.InProgramFolder();
+            KRouter.Globals.loadImageList();
+            ClickOutput shown = new ClickOutput { HaveMuteAudioVideo = true };
+            string before = shown.AudioBox();
+            shown.Click(165, 30);
+            Assert.False(shown.AudioSelect);
+            Assert.NotEqual(before, shown.AudioBox());
+
+            ClickOutput hidden = new ClickOutput();
+            int muted = 0, clicked = 0;
+            hidden.mutedHandler += (s, t, i, m) => muted++;
+            hidden.selectedClick += (s, i) => clicked++;
+            hidden.Click(165, 30);
+            hidden.Click(185, 30);
+            Assert.Equal(0, muted);
+            Assert.Equal(2, clicked);
+            Assert.True(hidden.AudioSelect && hidden.VideoSelect);
         }
 
         [Fact]

@@ -20,8 +20,8 @@ namespace KRouter.Controls
         private bool audioSelect = true;
         private bool videoSelect = true;
         /// <summary>
-        /// Hit areas for the audio and video boxes. They are tested on every left click even when
-        /// HaveMuteAudioVideo is false and the boxes are not drawn.
+        /// Hit areas for the audio and video boxes. They are tested on a left click only when
+        /// HaveMuteAudioVideo is true and the boxes are drawn.
         /// </summary>
         private Point audioCheckLocation = new Point(160, 25);
         private Point videoCheckLocation = new Point(180, 25);
@@ -397,16 +397,16 @@ namespace KRouter.Controls
             {
                 // A left click is tested in order: the audio box, then the video box, then the
                 // selection box. Anywhere else counts as a normal row click.
-                if (Globals.isOver(new Point(e.X, e.Y), audioCheckLocation, 10, 10))
+                if (haveMuteAudioVideo && Globals.isOver(new Point(e.X, e.Y), audioCheckLocation, 10, 10))
                 {
-                    audioSelect = !audioSelect;
+                    AudioSelect = !audioSelect;
                     // Type 0 means audio and 1 means video. The value passed is the box state
-                    // after the toggle, and no redraw happens here.
+                    // after the toggle, which the setter redraws.
                     if (mutedHandler != null) mutedHandler(sender, 0, index, audioSelect);
                 }
-                else if (Globals.isOver(new Point(e.X, e.Y), videoCheckLocation, 10, 10))
+                else if (haveMuteAudioVideo && Globals.isOver(new Point(e.X, e.Y), videoCheckLocation, 10, 10))
                 {
-                    videoSelect = !videoSelect;
+                    VideoSelect = !videoSelect;
                     if (mutedHandler != null) mutedHandler(sender, 1, index, videoSelect);
                 }
                 else
