@@ -141,6 +141,8 @@ namespace KRouter.Controls
 			        	drawBrush = new SolidBrush(unselectColor);
 					
 			        e.Graphics.DrawString(buttonText, drawFont, drawBrush, Rct, format);
+			        drawBrush.Dispose();
+			        format.Dispose();
 		        }
 		}
 		

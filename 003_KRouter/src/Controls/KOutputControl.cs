@@ -305,7 +305,8 @@ namespace KRouter.Controls
             g.DrawImageUnscaled(Globals.iconsList[iconIndex], 30, 4);
             if (isChecked) g.DrawImage(Resources.checkbox_check, selectionCheckLocation.X, selectionCheckLocation.Y, 10, 10);
             else g.DrawImage(Resources.checkbox_no_check, selectionCheckLocation.X, selectionCheckLocation.Y, 10, 10);
-            // Makes a new brush on each redraw, replacing the previous one.
+            // Makes a new brush on each redraw, disposing the previous one.
+            drawBrush.Dispose();
             drawBrush = new System.Drawing.SolidBrush(TextColor);
             g.DrawString("" + (index+1), indexFont, drawBrush, 5, 3);
             g.DrawString(outputLabel, drawFont, drawBrush, 70, 5);
@@ -336,6 +337,7 @@ namespace KRouter.Controls
                     g.DrawImage(Resources.light_off, Width - 15, 5, 10, 10);  
                 }
             }
+            g.Dispose();
             // Forces an immediate repaint so the new buffer shows at once.
             Refresh();
         }
@@ -439,6 +441,14 @@ namespace KRouter.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (_backBuffer != null) _backBuffer.Dispose();
+                drawFont.Dispose();
+                indexFont.Dispose();
+                avFont.Dispose();
+                drawBrush.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -77,8 +77,10 @@ namespace KRouter.Controls
 
             gr.DrawImage(_patternImageList[patternIndex], 7, 7, 30, 30);
 
+			drawBrush.Dispose();
 			drawBrush = new SolidBrush(TextColor);
 			gr.DrawString(patternName, drawFont, drawBrush, 45,15);
+			gr.Dispose();
 			this.Refresh();
         }
 		
