@@ -25,10 +25,12 @@ namespace KRouter.Controls
         /// <summary>
         /// Rebuilds every input from scratch, replacing any earlier set. Count, MaxHeigth,
         /// ShowSignalStatus and ShowAudioChannelSelection must be set before calling this.
-        /// SetEnabled and ShowInfoLabel are not applied to the new inputs.
+        /// ShowInfoLabel is not applied to the new inputs.
         /// </summary>
         public void createInputs()
         {
+            if (inputs != null)
+                foreach (KInputControl old in inputs) old.Dispose();
             Controls.Clear();
             int h = 0;
             inputs = new KInputControl[Count];
@@ -44,6 +46,8 @@ namespace KRouter.Controls
 
                 ic.ShowSignalStatus = showSignalStatus;
                 ic.AudioChannelSelect = ShowAudioChannelSelection;
+                ic.AudioFolowVideoSelection = audioFolowVideoSelection;
+                ic.IsEnable = setEnabled;
 
                 ic.Index = i;
                 ic.selectedClick += new KInputControl.selectedClickHandler(ic_selectedClick);
@@ -217,7 +221,7 @@ namespace KRouter.Controls
             }
             set
             {
-                // Before createInputs, only the value is stored.
+                // Before createInputs, only the value is stored, and createInputs applies it.
                 if (inputs != null)
                 {
                     for (int i = 0; i < inputs.Length; i++)

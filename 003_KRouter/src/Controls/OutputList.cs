@@ -71,7 +71,7 @@ namespace KRouter.Controls
             get { return setEnabled; }
             set { 
                     // Before createOutputs there are no rows, so only the flag is stored. It is
-                    // not copied onto rows built later.
+                    // copied onto rows built later.
                     if(outputs!=null)
                     {
                         for(int i=0;i<outputs.Length;i++)
@@ -127,6 +127,8 @@ namespace KRouter.Controls
         public void createOutputs() 
         {
             // Throws away any earlier rows, so labels, icons and checks set on them are lost.
+            if (outputs != null)
+                foreach (KOutputControl old in outputs) old.Dispose();
             Controls.Clear();
             int pos = 0;
             outputs = new KOutputControl[Count];
@@ -143,6 +145,8 @@ namespace KRouter.Controls
                 ic.Width = this.Width - 20;
                 ic.ShowSignalStatus = showSignalStatus;
                 ic.HaveMuteAudioVideo = haveMuteAudioVideo;
+                ic.IsEnable = setEnabled;
+                ic.ShowInfoLabel = showInfoLabel;
                 ic.selectedClick += ic_selectedClick;
                 ic.selectedRigthClick+=ic_selectedRigthClick;
                 ic.selectedChecked += ic_selectedChecked;
@@ -155,8 +159,8 @@ namespace KRouter.Controls
             // and with 0 it is 200 high.
             if (maxHeigth == 0) Height = pos;
             else Height = Math.Min(pos,maxHeigth);
-            // Starts with the first row selected. With Count at zero this index is out of range.
-            outputs[0].Selected = true;   
+            // Starts with the first row selected. With Count at zero there is no row to select.
+            if (Count > 0) outputs[0].Selected = true;   
         }
 
         void ic_mutedHandler(object sender, int type, int index, bool muted)

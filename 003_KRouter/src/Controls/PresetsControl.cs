@@ -22,11 +22,13 @@ namespace KRouter.Controls
       }
 
       /// <summary>
-      /// Replaces all buttons; old buttons are removed from the panel and the preset array is
-      /// rebuilt with count entries.
+      /// Replaces all buttons; old buttons are disposed and removed from the panel and the preset
+      /// array is rebuilt with count entries.
       /// </summary>
       public void createPresets(int count)
       {
+         if (presets != null)
+            foreach (KButtonStatus old in presets) old.Dispose();
          flowLayoutPanel1.Controls.Clear();
          this.count = count;
          presets = new KButtonStatus[count];
