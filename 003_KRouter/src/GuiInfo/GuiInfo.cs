@@ -46,9 +46,8 @@ namespace KRouter.GuiInfo
 
             XmlSerializer xS = new XmlSerializer(typeof(GuiInfo));
             // A missing or malformed file throws here, and the constructor does not catch it.
-            TextReader tR = new StreamReader(file);
-            info = (GuiInfo)xS.Deserialize(tR);
-            tR.Close();
+            using (TextReader tR = new StreamReader(file))
+                info = (GuiInfo)xS.Deserialize(tR);
            
         }
 

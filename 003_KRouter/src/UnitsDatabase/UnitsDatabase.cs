@@ -12,9 +12,8 @@ namespace KRouter.UnitsDatabase
 		public UnitsDatabase ()
 		{
 			XmlSerializer x = new XmlSerializer (typeof (UnitInfo[]));
-			TextReader reader = new StreamReader (Path.Combine(Globals.applicationPath, "devices.xml"));
-			units = (UnitInfo[]) x.Deserialize(reader);
-			reader.Close();
+			using (TextReader reader = new StreamReader (Path.Combine(Globals.applicationPath, "devices.xml")))
+				units = (UnitInfo[]) x.Deserialize(reader);
 		}
 
 		public string getXMLVersion()
@@ -40,10 +39,11 @@ namespace KRouter.UnitsDatabase
 		public bool checkForXMLUpdate(string actualVersion){
             try
             {
-                WebClient client = new WebClient();
-                Stream stream = client.OpenRead(updateUrl + "ksaraversions.xml");
-                StreamReader sr = new StreamReader(stream);
-                string xmlString = sr.ReadToEnd();
+                string xmlString;
+                using (WebClient client = new WebClient())
+                using (Stream stream = client.OpenRead(updateUrl + "ksaraversions.xml"))
+                using (StreamReader sr = new StreamReader(stream))
+                    xmlString = sr.ReadToEnd();
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
                 xml.LoadXml(xmlString);
@@ -61,7 +61,7 @@ namespace KRouter.UnitsDatabase
             try
             {
                 using (WebClient client = new WebClient())
-                    client.DownloadFile(updateUrl + "devices.xml", "devices.xml");
+                    client.DownloadFile(updateUrl + "devices.xml", Path.Combine(Globals.applicationPath, "devices.xml"));
             }catch{
                 return false;
             }
