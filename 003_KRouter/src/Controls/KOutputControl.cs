@@ -20,8 +20,8 @@ namespace KRouter.Controls
         private bool audioSelect = true;
         private bool videoSelect = true;
         /// <summary>
-        /// Hit areas for the audio and video boxes. They are tested on every left click even when
-        /// HaveMuteAudioVideo is false and the boxes are not drawn.
+        /// Hit areas for the audio and video boxes. They are tested on a left click only when
+        /// HaveMuteAudioVideo is true and the boxes are drawn.
         /// </summary>
         private Point audioCheckLocation = new Point(160, 25);
         private Point videoCheckLocation = new Point(180, 25);
@@ -305,7 +305,8 @@ namespace KRouter.Controls
             g.DrawImageUnscaled(Globals.iconsList[iconIndex], 30, 4);
             if (isChecked) g.DrawImage(Resources.checkbox_check, selectionCheckLocation.X, selectionCheckLocation.Y, 10, 10);
             else g.DrawImage(Resources.checkbox_no_check, selectionCheckLocation.X, selectionCheckLocation.Y, 10, 10);
-            // Makes a new brush on each redraw, replacing the previous one.
+            // Makes a new brush on each redraw, disposing the previous one.
+            drawBrush.Dispose();
             drawBrush = new System.Drawing.SolidBrush(TextColor);
             g.DrawString("" + (index+1), indexFont, drawBrush, 5, 3);
             g.DrawString(outputLabel, drawFont, drawBrush, 70, 5);
@@ -336,6 +337,7 @@ namespace KRouter.Controls
                     g.DrawImage(Resources.light_off, Width - 15, 5, 10, 10);  
                 }
             }
+            g.Dispose();
             // Forces an immediate repaint so the new buffer shows at once.
             Refresh();
         }
@@ -397,16 +399,16 @@ namespace KRouter.Controls
             {
                 // A left click is tested in order: the audio box, then the video box, then the
                 // selection box. Anywhere else counts as a normal row click.
-                if (Globals.isOver(new Point(e.X, e.Y), audioCheckLocation, 10, 10))
+                if (haveMuteAudioVideo && Globals.isOver(new Point(e.X, e.Y), audioCheckLocation, 10, 10))
                 {
-                    audioSelect = !audioSelect;
+                    AudioSelect = !audioSelect;
                     // Type 0 means audio and 1 means video. The value passed is the box state
-                    // after the toggle, and no redraw happens here.
+                    // after the toggle, which the setter redraws.
                     if (mutedHandler != null) mutedHandler(sender, 0, index, audioSelect);
                 }
-                else if (Globals.isOver(new Point(e.X, e.Y), videoCheckLocation, 10, 10))
+                else if (haveMuteAudioVideo && Globals.isOver(new Point(e.X, e.Y), videoCheckLocation, 10, 10))
                 {
-                    videoSelect = !videoSelect;
+                    VideoSelect = !videoSelect;
                     if (mutedHandler != null) mutedHandler(sender, 1, index, videoSelect);
                 }
                 else
@@ -439,6 +441,14 @@ namespace KRouter.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (_backBuffer != null) _backBuffer.Dispose();
+                drawFont.Dispose();
+                indexFont.Dispose();
+                avFont.Dispose();
+                drawBrush.Dispose();
             }
             base.Dispose(disposing);
         }
