@@ -142,10 +142,11 @@ namespace KRouter.Tests
                 dlg.Show();
                 device.Client.ReceiveTimeout = 5000;
                 ConnectEthernet(dlg, ((IPEndPoint)device.Client.LocalEndPoint).Port, shown);
+                // The worker disables Connect before its ping; the reply is sent right after Enter, within the ping's wait.
+                Control connectButton = (Control)typeof(ConnectionDlg).GetField("btn_connect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return !connectButton.Enabled; }, 5000));
                 IPEndPoint from = null;
                 device.Receive(ref from);
-                // The handshake is out: the worker has asked to disable Connect, and the ping waits for the reply.
-                Application.DoEvents();
                 typeof(ConnectionDlg).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(dlg, new object[] { new Message(), Keys.Enter });
                 device.Send(Encoding.ASCII.GetBytes("~01@ OK\r\n"), 9, from);
