@@ -17,6 +17,10 @@ namespace KRouter.Controls
             {
                 components.Dispose();
             }
+            if (disposing && avFont != null)
+            {
+                avFont.Dispose(); dataFont.Dispose(); loadingFont.Dispose();
+            }
             base.Dispose(disposing);
         }
 
