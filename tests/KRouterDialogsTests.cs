@@ -102,29 +102,6 @@ namespace KRouter.Tests
             }
         }
 
-        // A resolution row offers CHANGE, the resolution dialog; cancelling that dialog keeps the row as it was.
-        [Fact]
-        public void PropertiesEditor_ResolutionChangeCancelled_KeepsTheRow()
-        {
-            InProgramFolder("MATRIX-8X8");
-            Globals.connection = null;
-            Globals.unitInfo.edidMode = 0;
-            Globals.resolutionList = Resolutions.getResolutionList();
-            using (PropertiesEditor pe = new PropertiesEditor())
-            {
-                pe.addPropertie(new PropertiesGetter(null, 1, 2, new UnitPropertiesCommands { properties = "Resolution", type = "GRESOLUTION", value = "1280 x 720p @ 60" }, 1));
-                EditPropertiesControl epc = Select(pe, "Resolution");
-                KButton change = (KButton)Get(epc, "btn_change");
-                Assert.True(change.Visible && change.Right <= epc.Width);
-                Timer cancel = new Timer { Interval = 200 };
-                cancel.Tick += delegate { foreach (SelectResolution s in Application.OpenForms.OfType<SelectResolution>().Where(f => f.Visible).ToList()) s.Close(); };
-                cancel.Start();
-                Call(epc, "btn_change_Click", change, EventArgs.Empty);
-                cancel.Dispose();
-                Assert.Equal("1280 x 720p @ 60", ((ListView)Get(pe, "lv_properties")).Items[0].SubItems[1].Text);
-            }
-        }
-
         [Fact]
         public void DeviceDetails_ApplyAfterANameChange_SendsItToTheDevice()
         {

@@ -160,10 +160,10 @@ namespace KRouter.Controls
                      break;
                 case EDIT_TYPE.GRESOLUTION:
                      c = lb_value;
-                     // This resolution is shown as read-only text and is changed only through the
-                     // resolution dialog.
+                     // This resolution is read from the unit and shown as read-only text, like
+                     // GCOLORSPACE; no editor is offered.
                      lb_value.Enabled = false;
-                     btn_change.Visible = true;
+                     btn_change.Visible = false;
                      btn_apply.Visible = false;
                      break;
                 default:
@@ -179,8 +179,6 @@ namespace KRouter.Controls
                 // The apply button sits 20 pixels below the shown editor. For the text box at y 17
                 // with height 23, it goes to y 60.
                 btn_apply.Location = new Point(btn_apply.Location.X, c.Location.Y + c.Height + 20);
-                // The change button, shown only where apply is hidden, takes the apply button's place.
-                btn_change.Location = btn_apply.Location;
             }
              
         }
