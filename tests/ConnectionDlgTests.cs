@@ -129,6 +129,14 @@ namespace KRouter.Tests
             }
         }
 
+        // Mono's WinForms context posts to the thread that first made one, and xunit may run a test on another.
+        class DialogThread : System.Threading.SynchronizationContext
+        {
+            readonly Control owner;
+            public DialogThread(Control owner) { this.owner = owner; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { owner.BeginInvoke(d, state); }
+        }
+
         [Fact]
         public void Enter_WhileTheAsyncPingWaits_LeavesThatPingToConnect()
         {
@@ -141,7 +149,11 @@ namespace KRouter.Tests
                 // Shown, as the caller shows it: the worker's BeginInvoke and its waiting panel need that.
                 dlg.Show();
                 device.Client.ReceiveTimeout = 5000;
+                // The worker's completion is posted to the dialog's thread, which this test pumps.
+                System.Threading.SynchronizationContext saved = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new DialogThread(dlg));
                 ConnectEthernet(dlg, ((IPEndPoint)device.Client.LocalEndPoint).Port, shown);
+                System.Threading.SynchronizationContext.SetSynchronizationContext(saved);
                 // The worker disables Connect before its ping; the reply is sent right after Enter, within the ping's wait.
                 Control connectButton = (Control)typeof(ConnectionDlg).GetField("btn_connect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
                 Assert.True(System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return !connectButton.Enabled; }, 5000));
