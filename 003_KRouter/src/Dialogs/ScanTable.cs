@@ -919,7 +919,9 @@ namespace KRouter.Dialogs
             try
             {
                 // The file to delete is taken from the name box, not from the saved-list
-                // selection.
+                // selection; a name no saved table can have, e.g. one holding a path, is not a
+                // table in the tables folder and deletes nothing.
+                if (ed_tableName.EditText.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) return;
                 string name = ed_tableName.EditText + ".sct";
                 File.Delete(Path.Combine(tablesDirectory, name));
                 // The list is refreshed so the deleted name disappears.
