@@ -1,6 +1,6 @@
 // STAND-IN: this program is a plain stand-in for the hardware matrix switcher, for running and testing
 // K-Router Plus on a machine without the device. It is not part of the product. It speaks Protocol 3000 as
-// listed in 001_SydaLia/Protocol3000.xml, framed as below, on 127.0.0.1 only, and answers from the state it keeps.
+// listed in SydaLia/Protocol3000.xml, framed as below, on 127.0.0.1 only, and answers from the state it keeps.
 //
 // mono DeviceStandIn.exe --model NAME [--inputs N] [--outputs N] [--udp N] [--tcp N] [--serial PATH]
 //                        [--secure] [--refuse-upload]
