@@ -62,8 +62,7 @@ namespace KRouter
             for (int i = 0; i < customResolutionTableCount; i++)
             {
                 prm[0] = (100 + i).ToString();
-                string result = connection.SendCommandWaitResponse("DEF-RES", prm, true, true);
-                customResolutionTable[i] = result;
+                customResolutionTable[i] = connection.SendCommandWaitResponse("DEF-RES", prm, true, true);
             }
         }
 
@@ -118,7 +117,7 @@ namespace KRouter
                 subitems[6] = "0";
                 subitems[7] = "0";
             }
-            return new ListViewItem(subitems); ;
+            return new ListViewItem(subitems);
         }
 
         public static void runTable()
@@ -166,12 +165,12 @@ namespace KRouter
             subItems[1] = subItems[1].Substring(0, subItems[1].IndexOf(']'));
             subItems[2] = subItems[2].Substring(0, subItems[2].IndexOf(']'));
             subItems[3] = subItems[3].Substring(0, subItems[3].IndexOf(']'));
-            int iterations = int.Parse(subItems[3]);
+            int delaySeconds = int.Parse(subItems[3]);
 
 
             // A delay of zero or less still advances, after 10 ms.
-            if (iterations > 0)
-                scanTable_timer.Interval = int.Parse(subItems[3]) * 1000;
+            if (delaySeconds > 0)
+                scanTable_timer.Interval = delaySeconds * 1000;
             else
                 scanTable_timer.Interval = 10;
 
@@ -200,7 +199,7 @@ namespace KRouter
             {
                 // The icons load only once, from paths relative to the current directory, in the
                 // same order as iconsNamesList.
-                iconsList = new System.Drawing.Bitmap[8];
+                iconsList = new System.Drawing.Bitmap[iconsNamesList.Length];
                 iconsList[0] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Telvilor.png"), true);
                 iconsList[1] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "Camera.png"), true);
                 iconsList[2] = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Path.Combine("Images", "DVD.png"), true);
@@ -289,23 +288,23 @@ namespace KRouter
         }
         public static byte[] convertAsciiEDIDtoByteArray(string ascciEdid)
         {
-            string[] pst = ascciEdid.Split(' ');
+            string[] tokens = ascciEdid.Split(' ');
             // The last token is dropped because ByteArrayToString ends each byte with a space, so
             // "00 FF " splits into three parts and yields two bytes. Any token that is not hex
             // makes the whole result null.
-            byte[] test = new byte[pst.Length - 1];
-            for (int i = 0; i < (test.Length); i++)
+            byte[] bytes = new byte[tokens.Length - 1];
+            for (int i = 0; i < bytes.Length; i++)
             {
                 try
                 {
-                    test[i] = byte.Parse(pst[i], System.Globalization.NumberStyles.HexNumber);
+                    bytes[i] = byte.Parse(tokens[i], System.Globalization.NumberStyles.HexNumber);
                 }
                 catch
                 {
                     return null;
                 }
             }
-            return test;
+            return bytes;
         }
         public static byte[] StringToByteArray(String hex)
         {

@@ -229,7 +229,6 @@ namespace KRouter
                 if (currentConnection == null || !currentConnection.isConnected()) return; // a reply queued before a disconnect must not bring back the connected text
                 setConnectionLost(false);
                 connectionTimeOutTimer.Stop();
-                string rec = type;
 
                 switch (type)
                 {
@@ -260,13 +259,13 @@ namespace KRouter
 
                                 setSelectionMode(SELECTION_MODE.AFV);
 
-                                string connectedString = currentConnection.getConnectionParams().connection_type.ToString();
+                                string connectionType = currentConnection.getConnectionParams().connection_type.ToString();
 
-                                string connectedStringTextPort = "connected to " + deviceModel + " via " + connectedString;
+                                string connectedStringTextPort = "connected to " + deviceModel + " via " + connectionType;
 
                                 string connectedStringParam = "";
-                                if (connectedString == "UDP") connectedStringParam = "(" + ((ConnectionUDP)currentConnection).udpParams.ipAddress + ")";
-                                if (connectedString == "SERIAL") connectedStringParam = "(" + ((ConnectionSerial)currentConnection).serialParams.Port + ")";
+                                if (connectionType == "UDP") connectedStringParam = "(" + ((ConnectionUDP)currentConnection).udpParams.ipAddress + ")";
+                                if (connectionType == "SERIAL") connectedStringParam = "(" + ((ConnectionSerial)currentConnection).serialParams.Port + ")";
 
                                 connectedStringText = connectedStringTextPort + connectedStringParam;
                                 this.lb_modelName.Text = connectedStringText;
@@ -562,17 +561,17 @@ namespace KRouter
                             // by the catch.
                             int mode = int.Parse(data[0]);
                             int index = int.Parse(data[1]) - 1;
-                            bool res = int.Parse(data[2])==0?false:true;
+                            bool isNative = int.Parse(data[2]) != 0;
                             int resIndex = int.Parse(data[3]);
                             if (mode == 0)
                             {
                                 inputsList.inputs[index].resolutionIndex = resIndex;
-                                inputsList.inputs[index].isNativeResolution = res;
+                                inputsList.inputs[index].isNativeResolution = isNative;
                             }
                             else
                             {
                                 outputList.outputs[index].resolutionIndex = resIndex;
-                                outputList.outputs[index].isNativeResolution = res;
+                                outputList.outputs[index].isNativeResolution = isNative;
 
                             }
                         }
@@ -718,13 +717,13 @@ namespace KRouter
                                 if (unitInfo.outputMicVolume != -1)
                                 {
                                     if (type != "TALKOVER") break; // on a mic unit the button is the talk-over button
-                                    bool b = data[0].Contains("1");
+                                    bool talkOver = data[0].Contains("1");
                                     // Tag holds the value the next click will send. After a
                                     // "muted" reply the Tag is "0", so the next click unmutes. Mic
                                     // units report a single talk-over flag instead of an output
                                     // and state.
-                                    this.btn_mute.Tag = b ? "0" : "1";
-                                    this.btn_mute.Image = b ? Properties.Resources.mic_on : Properties.Resources.mic_over;
+                                    this.btn_mute.Tag = talkOver ? "0" : "1";
+                                    this.btn_mute.Image = talkOver ? Properties.Resources.mic_on : Properties.Resources.mic_over;
                                     this.toolTip1.SetToolTip(this.btn_mute, "Talk over ON/OFF");
 
                                 }
@@ -733,12 +732,12 @@ namespace KRouter
                                     int output = int.Parse(data[0]);
                                     if (this.actualSelectedOutput == output - 1)
                                     {
-                                        bool b = data[1].Contains("1");
-                                        this.btn_mute.Tag = b ? "0" : "1";
-                                        this.btn_mute.Image = b ? Properties.Resources.muteON : Properties.Resources.muteOFF;
+                                        bool muted = data[1].Contains("1");
+                                        this.btn_mute.Tag = muted ? "0" : "1";
+                                        this.btn_mute.Image = muted ? Properties.Resources.muteON : Properties.Resources.muteOFF;
                                         // The slider is disabled while the selected output is
                                         // muted.
-                                        this.kslider_volume.IsEnabled = !b;
+                                        this.kslider_volume.IsEnabled = !muted;
                                         this.toolTip1.SetToolTip(this.btn_mute, "Mute/Unmute volume output");
                                     }
                                 }
@@ -1123,8 +1122,7 @@ namespace KRouter
                         // becomes visible.
                         if (this.outputList.GetMute(output))
                         {
-                            string muteOn = "0";
-                            currentConnection.Send("#VMUTE " + (output + 1) + "," + muteOn+"\r");
+                            currentConnection.Send("#VMUTE " + (output + 1) + ",0\r");
                             commandWait();
                         }
                     }
@@ -1139,8 +1137,7 @@ namespace KRouter
                     {
                         if (unitInfo.useVideoMute)
                         {
-                            string muteOn = "1";
-                            currentConnection.Send("#VMUTE " + (output + 1) + "," + muteOn + "\r");
+                            currentConnection.Send("#VMUTE " + (output + 1) + ",1\r");
 
                         }
                         else
@@ -1365,7 +1362,7 @@ namespace KRouter
             hideDialogs();
 
             // The checked outputs come back as 1-based number strings.
-            string[] outputsList = outputList.getCheckedInputs();
+            string[] outputsList = outputList.getCheckedOutputs();
             actualSelectedInput = index;
             string commandName = "AUDIO_VIDEO";
             if (selectionType == KRouter.Controls.KInputControl.SELECTION_TYPE.AUDIO) commandName = "AUDIO";
@@ -1516,13 +1513,11 @@ namespace KRouter
                 // Custom resolutions are read from the device once, on first use, and then kept.
                 if (Globals.customResolutionTable == null) Globals.loadResolutionsFromDevice();
             }
-            KRouter.Controls.KOutputControl kOut = (KRouter.Controls.KOutputControl)sender;
             KRouter.Dialogs.PropertiesEditor pe = new KRouter.Dialogs.PropertiesEditor();
             try
             {
                 for (int idx = 0; idx < unitInfo.outputPropertiesCommands.Length; idx++)
                 {
-                    string properties = unitInfo.outputPropertiesCommands[idx].properties;
                     PropertiesGetter pg = new PropertiesGetter(currentConnection, 1, index + 1, unitInfo.outputPropertiesCommands[idx], 1);
                     pg.max = unitInfo.outputPropertiesCommands[idx].max;
                     pg.min = unitInfo.outputPropertiesCommands[idx].min;
@@ -1570,9 +1565,7 @@ namespace KRouter
 
         private Point GetLocalMousePos()
         {
-            Point mp = Control.MousePosition;
-            Point p = this.PointToClient(mp);
-            return p;
+            return this.PointToClient(Control.MousePosition);
         }
         private void inputsList_selectedRightClick(object sender, int index)
         {
@@ -1582,7 +1575,6 @@ namespace KRouter
             {
                 for (int idx = 0; idx < unitInfo.inputPropertiesCommands.Length; idx++)
                 {
-                    string properties = unitInfo.inputPropertiesCommands[idx].properties;
                     PropertiesGetter pg = new PropertiesGetter(currentConnection, 0, index + 1, unitInfo.inputPropertiesCommands[idx], 0);
                     pg.max = unitInfo.inputPropertiesCommands[idx].max;
                     pg.min = unitInfo.inputPropertiesCommands[idx].min;
@@ -1789,7 +1781,7 @@ namespace KRouter
                 this.showGrayPanel(true);
                 activeListening(false);
 
-                DialogResult res = fu.ShowDialog();
+                fu.ShowDialog();
                 activeListening(true);
                 this.showGrayPanel(false);
 
@@ -2370,11 +2362,10 @@ namespace KRouter
             this.btn_lockPanel.Tag = panelLock ? "1" : "0";
         }
 
-        private void outputList_mutedHandler(object sender, int type, int index, bool muted)
+        private void outputList_mutedHandler(object sender, int type, int index, bool selected)
         {
             index++;
-            String mute = muted ? "0" : "1";
-            string[] param1 = new string[] { index.ToString(), mute };
+            String mute = selected ? "0" : "1";
             if (type == 0)
             {
                 currentConnection.Send("#MUTE " + index + "," + mute + "\r");

@@ -49,24 +49,24 @@ namespace KRouter
                 return resol;
             }
             
-            public int vertical = 0;
-            public int horizontal = 0;
+            public int width = 0;
+            public int height = 0;
             public int refresh = 0;
             public bool interlaced = true;
             public bool isReserved = false;
             public bool noSignal = false;
 
-            public Resolutions(int vertical, int horizontal, bool interlaced, int refresh)
+            public Resolutions(int width, int height, bool interlaced, int refresh)
             {
-                this.vertical = vertical;
-                this.horizontal = horizontal;
+                this.width = width;
+                this.height = height;
                 this.refresh = refresh;
                 this.interlaced = interlaced;
             }
 
             public string toString()
             {
-                string str = vertical.ToString() + " x " + horizontal.ToString()
+                string str = width.ToString() + " x " + height.ToString()
                     + (interlaced ? "i" : "p") + " @ " + refresh.ToString();
                 if (noSignal)
                     str = "Native Resolution";

@@ -211,14 +211,11 @@ namespace KRouter.Controls
         /// </summary>
         public string getModelName()
         {
-            string value = "";
-            byte[] status = new byte[13];
+            byte[] modelName = new byte[13];
 
-            Array.Copy(edidData, 95, status, 0, 13);
+            Array.Copy(edidData, 95, modelName, 0, 13);
 
-            value = System.Text.Encoding.ASCII.GetString(status);
-
-            return value;
+            return System.Text.Encoding.ASCII.GetString(modelName);
         }
     }
 }

@@ -120,8 +120,8 @@ namespace KRouter.Controls
                         // The EDID viewer is placed and shown here, and the shared block below
                         // places it again at the same point.
                         btn_apply.Location = new Point(btn_apply.Location.X, c.Location.Y + c.Height + 20);
-                        // IsLoading is set around the load so the viewer can tell filled-in data
-                        // apart from user edits.
+                        // IsLoading is set around the load so the viewer shows "Loading..." while
+                        // the EDID is read.
                         edidViewer1.IsLoading = true;
                         Globals.loadEdid(source, index, edidViewer1);
                         edidViewer1.IsLoading = false;
@@ -160,8 +160,8 @@ namespace KRouter.Controls
                      break;
                 case EDIT_TYPE.GRESOLUTION:
                      c = lb_value;
-                     // This resolution is read from the unit and shown as read-only text, like
-                     // GCOLORSPACE; no editor is offered.
+                     // This resolution is read from the unit and shown as read-only text; as for
+                     // GCOLORSPACE, no editor is offered.
                      lb_value.Enabled = false;
                      btn_change.Visible = false;
                      btn_apply.Visible = false;

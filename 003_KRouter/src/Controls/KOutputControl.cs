@@ -35,7 +35,7 @@ namespace KRouter.Controls
 
         private string outputLabel = "Label";
         private string outputInfo = "No info";
-        private Color InputBackColor = Color.White;
+        private Color ControlBackColor = Color.White;
         private Color TextColor = Color.Black;
         private Font drawFont = new Font("Arial", 8);
         private Font indexFont = new Font("Arial", 10);
@@ -66,7 +66,7 @@ namespace KRouter.Controls
         [Description("Selection Checked Click")]
         public event selectedCheckedHandler selectedChecked;
 
-        public delegate void selectedmutedHandler(object sender, int type, int index, bool muted);//type audio or video
+        public delegate void selectedmutedHandler(object sender, int type, int index, bool selected);//type audio or video
 
         [Category("KOutputControl")]
         [Description("Mute Audio Video Click")]
@@ -263,7 +263,7 @@ namespace KRouter.Controls
             createBuffer();
         }
 
-        void KInputControl_Paint(object sender, PaintEventArgs e)
+        void KOutputControl_Paint(object sender, PaintEventArgs e)
         {
             if (_backBuffer != null) e.Graphics.DrawImageUnscaled(_backBuffer, 0, 0);
         }
@@ -296,7 +296,7 @@ namespace KRouter.Controls
             
             GraphicsUtils.RoundRectangle(g, KStyle.K_STYLE_BUTTON_SHADOW_OUTLINE, 0, 0,wt+2, ht+2, 5);
             GraphicsUtils.RoundRectangle(g, KStyle.K_STYLE_BUTTON_SHADOW_LINE, 1, 1, wt, ht, 5);
-            if (isEnable) GraphicsUtils.RoundRectangle(g, InputBackColor, 2, 2, wt - 2, ht - 2, 5);
+            if (isEnable) GraphicsUtils.RoundRectangle(g, ControlBackColor, 2, 2, wt - 2, ht - 2, 5);
             else GraphicsUtils.RoundRectangle(g, KStyle.K_STYE_TOGGLE_DISABLED, 2, 2, wt - 2, ht - 2, 5);
             GraphicsUtils.RoundRectangle(g, KStyle.K_STYLE_BUTTON_SHADOW_LINE, 29, 3, 34, 34, 5);
             GraphicsUtils.RoundRectangle(g, Color.White, 30, 4, 32, 32, 5);
@@ -342,7 +342,7 @@ namespace KRouter.Controls
             Refresh();
         }
 
-        void KInputControl_SizeChanged(object sender, EventArgs e)
+        void KOutputControl_SizeChanged(object sender, EventArgs e)
         {
             try
             {
@@ -361,31 +361,31 @@ namespace KRouter.Controls
             if (selected || isChecked)
             {
                 TextColor = Color.White;
-                if (_mouseOver) InputBackColor = KStyle.K_STYE_BUTTON_OVER;
-                else InputBackColor = KStyle.K_STYE_BUTTON_NORMAL;
+                if (_mouseOver) ControlBackColor = KStyle.K_STYE_BUTTON_OVER;
+                else ControlBackColor = KStyle.K_STYE_BUTTON_NORMAL;
             }
             else
             {
                 TextColor = Color.Black;
-                if (_mouseOver) InputBackColor = Globals.overColor;
-                else InputBackColor = Color.White;
+                if (_mouseOver) ControlBackColor = Globals.overColor;
+                else ControlBackColor = Color.White;
             }
             
         }
 
-        void KInputControl_MouseEnter(object sender, EventArgs e)
+        void KOutputControl_MouseEnter(object sender, EventArgs e)
         {
             _mouseOver = true;
             createBuffer();
         }
 
-        void KInputControl_MouseLeave(object sender, EventArgs e)
+        void KOutputControl_MouseLeave(object sender, EventArgs e)
         {
             _mouseOver = false;
             createBuffer();
         }
 
-        void KInputControl_Click(object sender, EventArgs e)
+        void KOutputControl_Click(object sender, EventArgs e)
         {
         }
 
@@ -413,7 +413,7 @@ namespace KRouter.Controls
                 }
                 else
                 {
-                    bool go = true;
+                    bool raiseClick = true;
                     // The hit area includes both edges, so it is 11 pixels square. Example: x from
                     // 10 to 20 and y from 20 to 30.
                     if (e.X >= selectionCheckLocation.X && e.X <= (selectionCheckLocation.X + 10))
@@ -427,11 +427,11 @@ namespace KRouter.Controls
                             createBuffer();
                             // A click on the check box raises selectedChecked instead of
                             // selectedClick.
-                            go = false;
+                            raiseClick = false;
                             if (selectedChecked != null) selectedChecked(sender, index);
                         }
                     }
-                    if (go) if (selectedClick != null) selectedClick(this, index);
+                    if (raiseClick) if (selectedClick != null) selectedClick(this, index);
                 }
             }
         }
@@ -463,11 +463,11 @@ namespace KRouter.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "KOutputControl";
             this.Size = new System.Drawing.Size(250, 40);
-            this.SizeChanged += new System.EventHandler(this.KInputControl_SizeChanged);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.KInputControl_Paint);
+            this.SizeChanged += new System.EventHandler(this.KOutputControl_SizeChanged);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.KOutputControl_Paint);
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.KOutputControl_MouseClick);
-            this.MouseEnter += new System.EventHandler(this.KInputControl_MouseEnter);
-            this.MouseLeave += new System.EventHandler(this.KInputControl_MouseLeave);
+            this.MouseEnter += new System.EventHandler(this.KOutputControl_MouseEnter);
+            this.MouseLeave += new System.EventHandler(this.KOutputControl_MouseLeave);
             this.ResumeLayout(false);
 
         }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using KMain;
 using KMain.KControls;
-using KRouter.Controls;
 
 namespace KRouter.Controls
 {
@@ -33,7 +32,6 @@ namespace KRouter.Controls
 		Bitmap[] _patternImageList = null;
 		bool _mouseOver = false;
 
-		selectedClickHandler selectedClickCallback;
 		bool selected = false;
 		string patternName = "Pattern 1";
 		#endregion
@@ -107,11 +105,7 @@ namespace KRouter.Controls
 		[
 	     Category("KPatterntControl"), 
 	     Description("Selection Mouse Click")]
-		public event selectedClickHandler selectedClick
-		{
-			add{selectedClickCallback = (selectedClickHandler)Delegate.Combine(selectedClickCallback, value);}
-			remove{selectedClickCallback = (selectedClickHandler)Delegate.Remove(selectedClickCallback, value);}
-		}
+		public event selectedClickHandler selectedClick;
 		#endregion
 
 		#region Control Events
@@ -141,7 +135,7 @@ namespace KRouter.Controls
 		
 		void KPatternControl_MouseClick(object sender, MouseEventArgs e)
 		{
-			if(selectedClickCallback != null) selectedClickCallback(this, patternIndex);
+			if(selectedClick != null) selectedClick(this, patternIndex);
 		}
 		#endregion
 

@@ -113,7 +113,7 @@ namespace KRouter.Controls
         [Description("Selection Mouse Rigth Click")]
         public event selectedRigthClickHandler selectedRightClick;
 
-        public delegate void selectedmutedHandler(object sender, int type, int index, bool muted);//type audio or video
+        public delegate void selectedmutedHandler(object sender, int type, int index, bool selected);//type audio or video
 
         [Category("KOutputsList")]
         [Description("Mute Audio/Video Clicked")]
@@ -163,11 +163,11 @@ namespace KRouter.Controls
             if (Count > 0) outputs[0].Selected = true;   
         }
 
-        void ic_mutedHandler(object sender, int type, int index, bool muted)
+        void ic_mutedHandler(object sender, int type, int index, bool selected)
         {
             if (mutedHandler != null)
             {
-                mutedHandler(sender, type, index, muted);
+                mutedHandler(sender, type, index, selected);
             }
         }
 
@@ -176,17 +176,17 @@ namespace KRouter.Controls
         /// element, for example checks on rows 0 and 2 give "1", "3", "". With nothing checked the
         /// result is a single empty string.
         /// </summary>
-        public string[] getCheckedInputs()
+        public string[] getCheckedOutputs()
         {
-            string inputs = "";
+            string outputNumbers = "";
             for (int i = 0; i < Count; i++)
             {
                 if (outputs[i].IsChecked)
                 {
-                    inputs += (i + 1) + ",";
+                    outputNumbers += (i + 1) + ",";
                 }
             }
-            return inputs.Split(',');
+            return outputNumbers.Split(',');
         }
 
         /// <summary>

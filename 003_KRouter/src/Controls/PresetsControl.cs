@@ -162,10 +162,10 @@ namespace KRouter.Controls
       /// </summary>
       public void autoSize()
       {
-         double faltantes = (double)count / (double)4;
+         double faltantes = (double)count / 4;
          int enteroFatltantes = count / 4;
 
-         int rows = (faltantes != (double)enteroFatltantes) ? (count / 4) + 1 : enteroFatltantes;
+         int rows = (faltantes != enteroFatltantes) ? (count / 4) + 1 : enteroFatltantes;
 
          int height = (rows) * 25;
 

@@ -80,11 +80,11 @@ namespace KRouter.Dialogs
         String[] oldValue;
         String[] errorMessage;
 
-        DeviceInfo t;
+        DeviceInfo deviceInfo;
         public DeviceInfo devInfo
         {
-            get { return t; }
-            set { t = value; }
+            get { return deviceInfo; }
+            set { deviceInfo = value; }
         }
 
         int actualIndex = 0;
@@ -956,7 +956,6 @@ namespace KRouter.Dialogs
 
             ed_udp.Leave += (o, e) =>
             {
-                String s = ed_udp.EditText;
             };
 
             
@@ -1102,11 +1101,10 @@ namespace KRouter.Dialogs
 
                 // The old values are stored again after trimming so that an unedited port field
                 // matches its baseline. Otherwise Apply would resend the port.
-                int it = 0;
-                it = getIndexByControl(this.ed_udp);
-                oldValue[it] = this.ed_udp.EditText;
-                it = getIndexByControl(this.ed_tcp);
-                oldValue[it] = this.ed_tcp.EditText;
+                int index = getIndexByControl(this.ed_udp);
+                oldValue[index] = this.ed_udp.EditText;
+                index = getIndexByControl(this.ed_tcp);
+                oldValue[index] = this.ed_tcp.EditText;
             }
             catch (Exception e)
             {
@@ -1429,7 +1427,7 @@ namespace KRouter.Dialogs
                     // Once any IP-type control has been seen, reconnect stays true for every later
                     // field. As a result, a successful change to the DHCP field, which comes after
                     // them, also requests a reconnect.
-                    reconnect = true; ;
+                    reconnect = true;
                 }
                 if (settable[i] && value != oldValue[i])
                 {

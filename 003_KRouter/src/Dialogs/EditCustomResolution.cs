@@ -13,7 +13,7 @@ namespace KRouter.Dialogs
         private Connection connection;
         List<string> resList = new List<string>();
 
-        public int maxDefinedResolutions = 5;
+        public int maxDefinedResolutions = Globals.customResolutionTableCount;
 
         public EditCustomResolution(Connection connection)
         {
@@ -36,9 +36,9 @@ namespace KRouter.Dialogs
 
         private void saveList()
         {
-            int iMac = lv_custom.Items.Count;
-            string[] res = new string[iMac];
-            for (int i = 0; i < iMac; i++)
+            int count = lv_custom.Items.Count;
+            string[] res = new string[count];
+            for (int i = 0; i < count; i++)
                 res[i] = getArrayFromItem(lv_custom.Items[i]);
             System.IO.File.WriteAllLines("resolutions.lst", res);
         }
@@ -63,21 +63,21 @@ namespace KRouter.Dialogs
                 {
                     String line = sr.ReadToEnd();
 
-                    string[] x1 = line.Split('\n');
+                    string[] lines = line.Split('\n');
 
                     // The last split element is skipped because it holds only the text after the
                     // final newline that WriteAllLines writes.
-                    for (int i = 0; i < x1.Length - 1; i++)
+                    for (int i = 0; i < lines.Length - 1; i++)
                     {
-                        string l = x1[i];
+                        string entry = lines[i];
                         // The trailing comma written by getArrayFromItem yields one extra empty
                         // field, which also takes up the '\r' left on each line by splitting on
                         // '\n'.
-                        string[] xx = l.Split(',');
+                        string[] fields = entry.Split(',');
 
                         // The stored index is ignored; rows are renumbered from 1 in file order.
-                        xx[0] = (i+1) + "";
-                        lv_custom.Items.Add(new ListViewItem(xx));
+                        fields[0] = (i+1) + "";
+                        lv_custom.Items.Add(new ListViewItem(fields));
 
                     }
                     Console.WriteLine(line);
@@ -107,14 +107,14 @@ namespace KRouter.Dialogs
 
         private void setString(string line)
         {
-            string[] xx = getResolutionFromString(line);
+            string[] parts = getResolutionFromString(line);
 
 
-            ed_horizontal.EditText = xx[0];
-            ed_vertical.EditText = xx[1];
-            ed_rate.EditText = xx[3];
+            ed_horizontal.EditText = parts[0];
+            ed_vertical.EditText = parts[1];
+            ed_rate.EditText = parts[3];
             // Only the flag "1" checks the interlaced box; any other value clears it.
-            if (xx[2] == "1")
+            if (parts[2] == "1")
                 cb_interlaced.Checked = true;
             else
                 cb_interlaced.Checked = false;
@@ -131,24 +131,22 @@ namespace KRouter.Dialogs
             res = res.Substring(xIndex + 1);
             // "I" is searched before "P", so an "I" anywhere after the "x" marks the entry as
             // interlaced.
-            int registeredIndex = res.IndexOf("I");
+            int scanLetterIndex = res.IndexOf("I");
             string interlaced = "1";
-            if (registeredIndex == -1)
+            if (scanLetterIndex == -1)
             {
-                registeredIndex = res.IndexOf("P");
+                scanLetterIndex = res.IndexOf("P");
                 interlaced = "0";
             }
 
-            string vertical = res.Substring(0, registeredIndex);
-            res = res.Substring(registeredIndex + 1);
+            string vertical = res.Substring(0, scanLetterIndex);
+            res = res.Substring(scanLetterIndex + 1);
 
             // Skips the "@" that follows the I/P letter, so "@60" yields "60".
             string rate = res.Substring(1);
 
 
-            string[] xx = new string[] { horizontal, vertical,interlaced , rate };
-
-            return xx;
+            return new string[] { horizontal, vertical,interlaced , rate };
         }
 
         private void btn_add_Click(object sender, EventArgs e)

@@ -155,13 +155,13 @@ namespace KRouter.Dialogs
                string[] resps = resp.Split(',');
                int inp = int.Parse(resps[1]);
                int outp = int.Parse(resps[2]);
-               bool dis = false;
+               bool linked = false;
                // An outp of zero means no link for this port, so its row and column are cleared.
                if (outp > 0)
-                  dis = true;
+                  linked = true;
                // routingDefineUartsGui maps a device port back to a one-based grid position, so 1
                // is subtracted; port 4 becomes grid index 0, matching the "In 4" heading.
-               if (dis) this.setStatus(routingDefineUartsGui[inp] - 1, routingDefineUartsGui[outp] - 1);
+               if (linked) this.setStatus(routingDefineUartsGui[inp] - 1, routingDefineUartsGui[outp] - 1);
                else { this.clearRow(routingDefineUartsGui[inp] - 1); this.clearCol(routingDefineUartsGui[inp] - 1); }
             }
             catch

@@ -73,11 +73,10 @@ namespace KRouter.Dialogs
                 prop3.type = "EDID";
                 // sender is this form. The EDID is requested for index + 1, so the default index
                 // of 1 requests 2.
-                byte[] e3 = Globals.GetEdid(((PropertiesEditor)sender).source, ((PropertiesEditor)sender).index + 1);
-                if (e3 != null)
+                byte[] edid = Globals.GetEdid(((PropertiesEditor)sender).source, ((PropertiesEditor)sender).index + 1);
+                if (edid != null)
                 {
-                    String sd = Globals.ByteArrayToString(e3);
-                    prop3.value = sd;
+                    prop3.value = Globals.ByteArrayToString(edid);
                 }
                 else
                     prop3.value = "";
@@ -182,14 +181,14 @@ namespace KRouter.Dialogs
             try
             {
                 int actIndex = lv_properties.SelectedItems[0].Index;
-                PropertiesGetter set = propertiesInfo[actIndex];
-                editPropertiesControl.max = set.max;
-                editPropertiesControl.min = set.min;
+                PropertiesGetter entry = propertiesInfo[actIndex];
+                editPropertiesControl.max = entry.max;
+                editPropertiesControl.min = entry.min;
                 // Same index + 1 offset as the EDID lookup in Load.
                 editPropertiesControl.Index = index + 1;
                 editPropertiesControl.source = source;
                 
-                editPropertiesControl.setProperties(set.properties.properties, set.properties.value, set.properties.type);
+                editPropertiesControl.setProperties(entry.properties.properties, entry.properties.value, entry.properties.type);
             }
             catch
             {
@@ -207,11 +206,11 @@ namespace KRouter.Dialogs
             if (lv_properties.SelectedItems.Count > 0)
             {
                 int actIndex = lv_properties.SelectedItems[0].Index;
-                PropertiesGetter pro = propertiesInfo[actIndex];
+                PropertiesGetter entry = propertiesInfo[actIndex];
 
-                pro.properties.value = value;
+                entry.properties.value = value;
 
-                pro.sendSetCommand();
+                entry.sendSetCommand();
                 lv_properties.Items[actIndex].SubItems[1].Text = showValue;
 
                 LabelValue = editPropertiesControl.LabelValue;

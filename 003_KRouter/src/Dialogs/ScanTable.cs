@@ -744,8 +744,7 @@ namespace KRouter.Dialogs
             // This text is both what the list shows and what is saved and handed to the runner.
             // For example, input 3, output 2 and time "5" give "I[3] > O[2] Time[5]". Changing the
             // format changes how saved files and running tables read.
-            string cmd = "I[" + input + "] > O[" + output + "] Time[" + time + "]";
-            return cmd;
+            return "I[" + input + "] > O[" + output + "] Time[" + time + "]";
         }
         public string getCmd(int input, int output, int time)
         {

@@ -494,9 +494,9 @@ namespace KRouter.Dialogs
         /// </summary>
         private System.Drawing.Color getOverColor(System.Drawing.Color c)
         {
-            int r = (int)((double)c.R + ((double)c.R * 0.30));
-            int g = (int)((double)c.G + ((double)c.G * 0.30));
-            int b = (int)((double)c.B + ((double)c.B * 0.30));
+            int r = (int)(c.R + c.R * 0.30);
+            int g = (int)(c.G + c.G * 0.30);
+            int b = (int)(c.B + c.B * 0.30);
             r = r > 255 ? 255 : r;
             g = g > 255 ? 255 : g;
             b = b > 255 ? 255 : b;

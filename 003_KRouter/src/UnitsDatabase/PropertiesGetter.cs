@@ -62,7 +62,7 @@ namespace KRouter.UnitsDatabase
             if (properties.useValueString)
             {
                 string[] names = valueNames;
-                return isNumber && i >= 0 && i < 4 && names[i] != null ? names[i] : properties.valueStringDefault;
+                return isNumber && i >= 0 && i < names.Length && names[i] != null ? names[i] : properties.valueStringDefault;
             }
             if (isNumber && (properties.type == "RESOLUTION" || properties.type == "GRESOLUTION"))
                 return i >= 100 ? "[UD" + (i - 99) + "]" : i < Globals.resolutionList.Length ? Globals.resolutionList[i].toString() : v;
