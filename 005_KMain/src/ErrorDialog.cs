@@ -5,7 +5,7 @@ namespace KMain
     /// <summary>An error message with a red "!" sign and an OK button.</summary>
     public class ErrorDialog : KDialog
     {
-        /// <param name="flag">Every caller passes true; its meaning is unknown, so it is not used.</param>
+        /// <param name="flag">Not used.</param>
         public ErrorDialog(string message, bool flag)
         {
             Text = "Error";

@@ -45,7 +45,7 @@ namespace KMain
             set { resizable = value; grip.Visible = value; }
         }
 
-        /// <summary>Paints the themed background (a plain tint, the placeholder for the background image).</summary>
+        /// <summary>Paints the themed background, a gradient into the back colour, where no BackgroundImage is set.</summary>
         public bool ShowBackImage
         {
             get { return showBackImage; }

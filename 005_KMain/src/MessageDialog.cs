@@ -8,7 +8,7 @@ namespace KMain
     {
         private Label message;
 
-        /// <param name="flag">Every caller passes false; its meaning is unknown, so it is not used.</param>
+        /// <param name="flag">Not used.</param>
         public MessageDialog(string title, string message, bool flag)
         {
             Text = title;

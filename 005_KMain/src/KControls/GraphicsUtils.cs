@@ -10,7 +10,7 @@ namespace KMain.KControls
     /// </summary>
     public static class GraphicsUtils
     {
-        // Local copies of the theme's frame colours, so the controls do not depend on KStyle.
+        // Frame colours of the controls: a translucent grey outline and inner line, and the body of a disabled control.
         internal static readonly Color ShadowOutline = Color.FromArgb(63, 153, 153, 153);
         internal static readonly Color ShadowLine = Color.FromArgb(218, 153, 153, 153);
         internal static readonly Color DisabledColor = Color.FromArgb(220, 220, 220);
