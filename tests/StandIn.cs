@@ -37,7 +37,7 @@ namespace KRouter.Tests
         // The program's output folder: devices.xml, GuiInfo.xml and Images/ are read from the working directory.
         public static void InProgramFolder()
         {
-            Environment.CurrentDirectory = Path.Combine(RepoRoot, "003_KRouter", "bin", "Debug", "net48");
+            Environment.CurrentDirectory = Path.Combine(RepoRoot, "KRouter", "bin", "Debug", "net48");
         }
 
         // A UDP or TCP link to 127.0.0.1:port with Protocol 3000, as the connection dialog builds it.
