@@ -393,8 +393,8 @@ namespace SydaLiaDialogs
                     break;
                 /* Need transaction Id argument (int) on every command */
                 case ProtocolName.P3000:
-                    Protocol3000 protocol = new Protocol3000(false);
-                    connect.protocol = protocol;
+                    Protocol3000 protocol3000 = new Protocol3000(false);
+                    connect.protocol = protocol3000;
                     break;
                 /* Luments protocol */
                 case ProtocolName.PLumens:
