@@ -245,6 +245,10 @@ namespace KRouter.Tests
                 Call(w, "presetAudioChannel_selectedClick", null, 3);
                 Assert.Contains("AUD 3>1", Field<Connection>(w, "currentConnection").SendWaitResponse("#AUD? 1\r", "AUD"));
                 Assert.True(Pump(() => inputs.inputs[3].AudioChannel == 3));
+                // After OFF no input is picked; the Ch box still opens with that input's channel marked.
+                Call(w, "btn_inputOff_Click", null, EventArgs.Empty);
+                Call(w, "inputsList_selectedAudioChannelClick", inputs.inputs[1], 1);
+                Assert.Equal(new[] { 2 }, Field<PresetsControl>(w, "presetAudioChannel").getSelectedIndex());
             }
         }
 

@@ -1623,7 +1623,7 @@ namespace KRouter
                     this.pnl_audioChannelSelection.Visible = true;
                     // The channel numbers stored on inputs are 1-based; the preset control is
                     // 0-based.
-                    int chIndex = inputsList.inputs[actualSelectedInput].AudioChannel - 1;
+                    int chIndex = inputsList.inputs[index].AudioChannel - 1;
                     this.presetAudioChannel.selectPreset(chIndex);
                 }
 
