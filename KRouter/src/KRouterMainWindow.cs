@@ -1438,8 +1438,8 @@ namespace KRouter
 
                 if (unitInfo.sendCommandWait > 0) System.Threading.Thread.Sleep(unitInfo.sendCommandWait);
             }
-            for (int input = 0; input < unitInfo.inputs; input++)
-                if (unitInfo.videoSignalSupport) { sendCommand("SIGNAL", new String[] { "" + (input + 1) }, true); commandWait(); }
+            if (unitInfo.videoSignalSupport)
+                for (int input = 0; input < unitInfo.inputs; input++) { sendCommand("SIGNAL", new String[] { "" + (input + 1) }, true); commandWait(); }
 
         }
 
